@@ -19,6 +19,15 @@ namespace WebFront
         protected static NpgsqlConnection _db = new NpgsqlConnection();
 
         /// <summary>
+        /// The connection string of the shared connection _db.
+        /// </summary>
+        public static String CadenaConexion
+        {
+            get { return _db.ConnectionString; }
+            set { _db.ConnectionString = value; }
+        }
+
+        /// <summary>
         /// Each criterion is prefixed with " AND ", so the caller's sql must already contain a
         /// WHERE clause that this can extend. criterio.elemento goes into the text as is; only
         /// valor is sent as a parameter.

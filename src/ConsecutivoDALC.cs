@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using Npgsql;
-using Entidades;
 
 namespace WebFront
 {

@@ -1,4 +1,3 @@
-using AccesoDatos;
 using Npgsql;
 using System;
 using System.Collections;
@@ -108,7 +107,7 @@ namespace WebFront
 		public IEntity getElement(long idFiltro, NpgsqlConnection conexion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(Departamento.nuevoCriterio(Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.eIgual, idFiltro));
+			filtro.criterios.Add(Departamento.nuevoCriterio(Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.Igual, idFiltro));
 			return getElementS(filtro, conexion, null, out error);
 		}
 
@@ -152,14 +151,14 @@ namespace WebFront
 		public int delete(long idFiltro, NpgsqlConnection conexion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(Departamento.nuevoCriterio(Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.eIgual, idFiltro));
+			filtro.criterios.Add(Departamento.nuevoCriterio(Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.Igual, idFiltro));
 			return deleteS(filtro, conexion, out error);
 		}
 
 		public int delete(long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(Departamento.nuevoCriterio(Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.eIgual, idFiltro));
+			filtro.criterios.Add(Departamento.nuevoCriterio(Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.Igual, idFiltro));
 			return deleteS(filtro, conexion, transaccion, out error);
 		}
 
@@ -260,14 +259,14 @@ namespace WebFront
 		public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(Departamento.nuevoCriterio(Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.eIgual, idFiltro));
+			filtro.criterios.Add(Departamento.nuevoCriterio(Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.Igual, idFiltro));
 			return updateS((Departamento)_objeto, filtro, conexion, out error);
 		}
 
 		public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(Departamento.nuevoCriterio(Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.eIgual, idFiltro));
+			filtro.criterios.Add(Departamento.nuevoCriterio(Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.Igual, idFiltro));
 			return updateS((Departamento)_objeto, filtro, conexion, transaccion, out error);
 		}
 

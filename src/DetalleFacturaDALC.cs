@@ -83,7 +83,7 @@ namespace WebFront
         public IEntity getElement(long idFiltro, NpgsqlConnection conexion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.idDetalleFactura,Criterio.EOperadorBinario.IGUAL,idFiltro));
+            filtro.criterios.Add(DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.Id_DetalleFactura,Criterio.EOperadorBinario.Igual,idFiltro));
             return getElementS(filtro,conexion,null,out error);
         }
 
@@ -119,14 +119,14 @@ namespace WebFront
         public int delete(long idFiltro, NpgsqlConnection conexion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.idDetalleFactura,Criterio.EOperadorBinario.IGUAL,idFiltro));
+            filtro.criterios.Add(DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.Id_DetalleFactura,Criterio.EOperadorBinario.Igual,idFiltro));
             return deleteS(filtro,conexion,out error);
         }
 
         public int delete(long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.idDetalleFactura,Criterio.EOperadorBinario.IGUAL,idFiltro));
+            filtro.criterios.Add(DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.Id_DetalleFactura,Criterio.EOperadorBinario.Igual,idFiltro));
             return deleteS(filtro,conexion,transaccion,out error);
         }
 
@@ -211,14 +211,14 @@ namespace WebFront
         public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.idDetalleFactura,Criterio.EOperadorBinario.IGUAL,idFiltro));
+            filtro.criterios.Add(DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.Id_DetalleFactura,Criterio.EOperadorBinario.Igual,idFiltro));
             return updateS((DetalleFactura)_objeto, filtro, conexion, out error);
         }
 
         public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.idDetalleFactura,Criterio.EOperadorBinario.IGUAL,idFiltro));
+            filtro.criterios.Add(DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.Id_DetalleFactura,Criterio.EOperadorBinario.Igual,idFiltro));
             return updateS((DetalleFactura)_objeto, filtro, conexion, transaccion, out error);
         }
 

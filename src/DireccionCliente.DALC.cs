@@ -141,7 +141,7 @@ namespace WebFront
 		public IEntity getElement(long idFiltro,NpgsqlConnection conexion, out string error)
 		{
 			Filtro filtro = new Filtro();;
-			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.IgualA, idFiltro));
+			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.Igual, idFiltro));
 			return getElementS(filtro, conexion, null, out error);
 		}
 		
@@ -206,7 +206,7 @@ namespace WebFront
 		public int delete(long idFiltro,NpgsqlConnection conexion, out string error)
 		{
 			Filtro filtro = new Filtro();;
-			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.IgualA, idFiltro));
+			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.Igual, idFiltro));
 			return deleteS(filtro, conexion, out  error);
 		}
 		
@@ -216,7 +216,7 @@ namespace WebFront
 		public int delete(long idFiltro,NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
 		{
 			Filtro filtro = new Filtro();;
-			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.IgualA, idFiltro));
+			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.Igual, idFiltro));
 			return deleteS(filtro, conexion, transaccion, out  error);
 		}
 		
@@ -342,14 +342,14 @@ namespace WebFront
 		public int update(IEntity _objeto,long idFiltro,NpgsqlConnection conexion, out string error)
 		{
 			Filtro filtro = new Filtro();;
-			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.IgualA, idFiltro));
+			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.Igual, idFiltro));
 			return updateS((DireccionCliente)_objeto, filtro, conexion, out error);
 		}
 		
 		public int update(IEntity _objeto,long idFiltro,NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
 		{
 			Filtro filtro = new Filtro();;
-			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.IgualA, idFiltro));
+			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.Igual, idFiltro));
 			return updateS((DireccionCliente)_objeto, filtro, conexion, transaccion, out error);
 		}
 		

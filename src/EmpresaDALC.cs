@@ -1,8 +1,6 @@
 using NpgsqlTypes;
 using System;
 using System.Data;
-using Entidades;
-using AccesoDatos;
 using System.Collections.Generic;
 using System.Collections;
 using Npgsql;
@@ -90,7 +88,7 @@ namespace WebFront
     public IEntity getElement(long idFiltro, NpgsqlConnection conexion, out string error)
     {
       Filtro filtro = new Filtro();
-      filtro.criterios.Add(Empresa.nuevoCriterio(Empresa.Elemento.Id_Empresa, Criterio.EOperadorBinario.igual, idFiltro));
+      filtro.criterios.Add(Empresa.nuevoCriterio(Empresa.Elemento.Id_Empresa, Criterio.EOperadorBinario.Igual, idFiltro));
       return getElementS(filtro, conexion, null, out error);
     }
 
@@ -130,14 +128,14 @@ namespace WebFront
     public int delete(long idFiltro, NpgsqlConnection conexion, out string error)
     {
       Filtro filtro = new Filtro();
-      filtro.criterios.Add(Empresa.nuevoCriterio(Empresa.Elemento.Id_Empresa, Criterio.EOperadorBinario.igual, idFiltro));
+      filtro.criterios.Add(Empresa.nuevoCriterio(Empresa.Elemento.Id_Empresa, Criterio.EOperadorBinario.Igual, idFiltro));
       return deleteS(filtro, conexion, out error);
     }
 
     public int delete(long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
     {
       Filtro filtro = new Filtro();
-      filtro.criterios.Add(Empresa.nuevoCriterio(Empresa.Elemento.Id_Empresa, Criterio.EOperadorBinario.igual, idFiltro));
+      filtro.criterios.Add(Empresa.nuevoCriterio(Empresa.Elemento.Id_Empresa, Criterio.EOperadorBinario.Igual, idFiltro));
       return deleteS(filtro, conexion, transaccion, out error);
     }
 
@@ -226,14 +224,14 @@ namespace WebFront
     public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
     {
       Filtro filtro = new Filtro();
-      filtro.criterios.Add(Empresa.nuevoCriterio(Empresa.Elemento.Id_Empresa, Criterio.EOperadorBinario.igual, idFiltro));
+      filtro.criterios.Add(Empresa.nuevoCriterio(Empresa.Elemento.Id_Empresa, Criterio.EOperadorBinario.Igual, idFiltro));
       return updateS((Empresa)_objeto, filtro, conexion, out error);
     }
 
     public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
     {
       Filtro filtro = new Filtro();
-      filtro.criterios.Add(Empresa.nuevoCriterio(Empresa.Elemento.Id_Empresa, Criterio.EOperadorBinario.igual, idFiltro));
+      filtro.criterios.Add(Empresa.nuevoCriterio(Empresa.Elemento.Id_Empresa, Criterio.EOperadorBinario.Igual, idFiltro));
       return updateS((Empresa)_objeto, filtro, conexion, transaccion, out error);
     }
 

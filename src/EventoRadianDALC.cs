@@ -394,11 +394,11 @@ criterios
         string criterios = string.Empty;
         if (objeto != null)
         {
-	if( objeto.bSetCodigoEmpresa ) AddUpdateParameter(parametros, "\"CodigoEmpresa\"", objeto.CodigoEmpresa, ref actualizaciones);
-	if( objeto.bSetCodigoEventoRadian ) AddUpdateParameter(parametros, "\"CodigoEventoRadian\"", objeto.CodigoEventoRadian, ref actualizaciones);
-	if( objeto.bSetNombreEventoRadian ) AddUpdateParameter(parametros, "\"NombreEventoRadian\"", objeto.NombreEventoRadian, ref actualizaciones);
-	if( objeto.bSetUsuario ) AddUpdateParameter(parametros, "\"Usuario\"", objeto.Usuario, ref actualizaciones);
-	if( objeto.bSetEstado ) AddUpdateParameter(parametros, "\"Estado\"", objeto.Estado, ref actualizaciones);
+	if( objeto.bSetCodigoEmpresa ) AddUpdateParameter(parametros, "CodigoEmpresa", objeto.CodigoEmpresa, ref actualizaciones);
+	if( objeto.bSetCodigoEventoRadian ) AddUpdateParameter(parametros, "CodigoEventoRadian", objeto.CodigoEventoRadian, ref actualizaciones);
+	if( objeto.bSetNombreEventoRadian ) AddUpdateParameter(parametros, "NombreEventoRadian", objeto.NombreEventoRadian, ref actualizaciones);
+	if( objeto.bSetUsuario ) AddUpdateParameter(parametros, "Usuario", objeto.Usuario, ref actualizaciones);
+	if( objeto.bSetEstado ) AddUpdateParameter(parametros, "Estado", objeto.Estado, ref actualizaciones);
         }
         if (filtro != null)
         {
@@ -444,11 +444,11 @@ criterios
         string criterios = string.Empty;
         if (objeto != null)
         {
-	if( objeto.bSetCodigoEmpresa ) AddUpdateParameter(parametros, "\"CodigoEmpresa\"", objeto.CodigoEmpresa, ref actualizaciones);
-	if( objeto.bSetCodigoEventoRadian ) AddUpdateParameter(parametros, "\"CodigoEventoRadian\"", objeto.CodigoEventoRadian, ref actualizaciones);
-	if( objeto.bSetNombreEventoRadian ) AddUpdateParameter(parametros, "\"NombreEventoRadian\"", objeto.NombreEventoRadian, ref actualizaciones);
-	if( objeto.bSetUsuario ) AddUpdateParameter(parametros, "\"Usuario\"", objeto.Usuario, ref actualizaciones);
-	if( objeto.bSetEstado ) AddUpdateParameter(parametros, "\"Estado\"", objeto.Estado, ref actualizaciones);
+	if( objeto.bSetCodigoEmpresa ) AddUpdateParameter(parametros, "CodigoEmpresa", objeto.CodigoEmpresa, ref actualizaciones);
+	if( objeto.bSetCodigoEventoRadian ) AddUpdateParameter(parametros, "CodigoEventoRadian", objeto.CodigoEventoRadian, ref actualizaciones);
+	if( objeto.bSetNombreEventoRadian ) AddUpdateParameter(parametros, "NombreEventoRadian", objeto.NombreEventoRadian, ref actualizaciones);
+	if( objeto.bSetUsuario ) AddUpdateParameter(parametros, "Usuario", objeto.Usuario, ref actualizaciones);
+	if( objeto.bSetEstado ) AddUpdateParameter(parametros, "Estado", objeto.Estado, ref actualizaciones);
         }
         if (filtro != null)
         {

@@ -7,7 +7,6 @@ using System.Data;
 
 using Npgsql;
 
-using Entidades;
 
 #endregion
 

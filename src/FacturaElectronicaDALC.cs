@@ -118,7 +118,7 @@ namespace WebFront
     public IEntity getElement(long idFiltro, NpgsqlConnection conexion, out string error)
     {
       Filtro filtro = new Filtro();
-      filtro.criterios.Add(FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.OperadorIgual, idFiltro));
+      filtro.criterios.Add(FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.Igual, idFiltro));
       return getElementS(filtro, conexion, null, out error);
     }
 
@@ -177,14 +177,14 @@ namespace WebFront
     public int delete(long idFiltro, NpgsqlConnection conexion, out string error)
     {
       Filtro filtro = new Filtro();
-      filtro.criterios.Add(FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.OperadorIgual, idFiltro));
+      filtro.criterios.Add(FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.Igual, idFiltro));
       return deleteS(filtro, conexion, out error);
     }
     
         public int delete(long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
 		{
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.OperadorIgual, idFiltro));
+            filtro.criterios.Add(FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.Igual, idFiltro));
             return deleteS(filtro, conexion, transaccion, out error);
 		}
     
@@ -293,14 +293,14 @@ namespace WebFront
     public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
     {
       Filtro filtro = new Filtro();
-      filtro.criterios.Add(FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.OperadorIgual, idFiltro));
+      filtro.criterios.Add(FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.Igual, idFiltro));
       return updateS((FacturaElectronica)_objeto, filtro, conexion, out error);
     }
 
     public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
     {
       Filtro filtro = new Filtro();
-      filtro.criterios.Add(FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.OperadorIgual, idFiltro));
+      filtro.criterios.Add(FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.Igual, idFiltro));
       return updateS((FacturaElectronica)_objeto, filtro, conexion, transaccion, out error);
     }
 

@@ -93,7 +93,7 @@ namespace WebFront
         public IEntity getElement(long idFiltro, NpgsqlConnection conexion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.Id_FacturaEvento, Criterio.EOperadorBinario.igual, idFiltro));
+            filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.Id_FacturaEvento, Criterio.EOperadorBinario.Igual, idFiltro));
             return getElementS(filtro, conexion, null, out error);
         }
 
@@ -135,14 +135,14 @@ namespace WebFront
         public int delete(long idFiltro, NpgsqlConnection conexion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.Id_FacturaEvento, Criterio.EOperadorBinario.igual, idFiltro));
+            filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.Id_FacturaEvento, Criterio.EOperadorBinario.Igual, idFiltro));
             return deleteS(filtro, conexion, out error);
         }
 
         public int delete(long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.Id_FacturaEvento, Criterio.EOperadorBinario.igual, idFiltro));
+            filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.Id_FacturaEvento, Criterio.EOperadorBinario.Igual, idFiltro));
             return deleteS(filtro, conexion, transaccion, out error);
         }
 
@@ -233,14 +233,14 @@ namespace WebFront
         public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.Id_FacturaEvento, Criterio.EOperadorBinario.igual, idFiltro));
+            filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.Id_FacturaEvento, Criterio.EOperadorBinario.Igual, idFiltro));
             return updateS((FacturaEvento)_objeto, filtro, conexion, out error);
         }
 
         public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.Id_FacturaEvento, Criterio.EOperadorBinario.igual, idFiltro));
+            filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.Id_FacturaEvento, Criterio.EOperadorBinario.Igual, idFiltro));
             return updateS((FacturaEvento)_objeto, filtro, conexion, transaccion, out error);
         }
 

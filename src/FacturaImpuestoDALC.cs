@@ -1,4 +1,3 @@
-using Entidades;
 using System;
 using System.Collections;
 using System.Collections.Generic;

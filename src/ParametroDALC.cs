@@ -147,7 +147,7 @@ namespace WebFront
         public IEntity getElement(Int64 idFiltro, NpgsqlConnection conexion, out string error)
         {
             Filtro filtro = new Filtro();
-			filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.EQ, idFiltro));
+			filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.Igual, idFiltro));
             return (IEntity)getElementS(filtro, conexion, null, out  error);
         }
 		public static Parametro getElementS(Filtro filtro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
@@ -206,7 +206,7 @@ namespace WebFront
         public int delete(Int64 idFiltro, NpgsqlConnection conexion, out string error)
         {
             Filtro filtro = new Filtro();
-			filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.EQ, idFiltro));
+			filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.Igual, idFiltro));
             return deleteS(filtro, conexion, out error);
         }
 
@@ -217,7 +217,7 @@ namespace WebFront
         public int delete(Int64 idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
             Filtro filtro = new Filtro();
-			filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.EQ, idFiltro));
+			filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.Igual, idFiltro));
             return deleteS(filtro , conexion, transaccion, out error);
         }
         /// <summary>
@@ -324,14 +324,14 @@ namespace WebFront
         public int update(IEntity _objeto, Int64 idFiltro, NpgsqlConnection conexion, out string error)
         {
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.EQ, idFiltro)); 
+			filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.Igual, idFiltro)); 
 			return updateS((Parametro)_objeto, filtro, conexion, out error);
         }
 
         public int update(IEntity _objeto, Int64 idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.EQ, idFiltro)); 
+			filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.Igual, idFiltro)); 
 			return updateS((Parametro)_objeto, filtro, conexion, transaccion, out error);
         }
 		public static int updateS(Parametro objeto, Filtro filtro, NpgsqlConnection conexion, out string error)

@@ -3,7 +3,6 @@ using System.Collections;
 using System;
 using System.Data;
 using Npgsql;
-using Entidades;
 namespace WebFront{
     public class ResolucionFacturacionDALC : BaseDALC, IDALC{
 		#region IDALC Members

@@ -7,7 +7,6 @@ namespace WebFront
    using System.Collections.Generic;
    using Npgsql;
 
-   using Entidades;
    public class TerceroDALC : BaseDALC , IDALC
    {
       public System.Collections.IList getList(Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)

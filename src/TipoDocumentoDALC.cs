@@ -96,7 +96,7 @@ namespace WebFront
         public IEntity getElement(Int64 idFiltro, NpgsqlConnection conexion, out String error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.IGUAL, idFiltro));
+            filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.Igual, idFiltro));
             return getElementS(filtro, conexion, null, out error);
         }
 
@@ -140,14 +140,14 @@ namespace WebFront
         public Int32 delete(Int64 idFiltro, NpgsqlConnection conexion, out String error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.IGUAL, idFiltro));
+            filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.Igual, idFiltro));
             return deleteS(filtro, conexion, out error);
         }
 
         public Int32 delete(Int64 idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out String error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.IGUAL, idFiltro));
+            filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.Igual, idFiltro));
             return deleteS(filtro, conexion, transaccion, out error);
         }
 
@@ -240,14 +240,14 @@ namespace WebFront
         public Int32 update(IEntity _objeto, Int64 idFiltro, NpgsqlConnection conexion, out String error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.IGUAL, idFiltro));
+            filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.Igual, idFiltro));
             return updateS((TipoDocumento)_objeto, filtro, conexion, out error);
         }
 
         public Int32 update(IEntity _objeto, Int64 idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out String error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.IGUAL, idFiltro));
+            filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.Igual, idFiltro));
             return updateS((TipoDocumento)_objeto, filtro, conexion, transaccion, out error);
         }
 

@@ -99,7 +99,7 @@ namespace WebFront
 		public IEntity getElement(long idFiltro, NpgsqlConnection conexion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add( Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.igual, idFiltro) );
+			filtro.criterios.Add( Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.Igual, idFiltro) );
 			return getElementS( filtro, conexion, null, out error );
 		}
 
@@ -144,14 +144,14 @@ namespace WebFront
 		public int delete(long idFiltro, NpgsqlConnection conexion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add( Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.igual, idFiltro) );
+			filtro.criterios.Add( Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.Igual, idFiltro) );
 			return deleteS( filtro, conexion, out error );
 		}
 
 		public int delete(long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add( Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.igual, idFiltro) );
+			filtro.criterios.Add( Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.Igual, idFiltro) );
 			return deleteS( filtro, conexion, transaccion, out error );
 		}
 
@@ -248,14 +248,14 @@ namespace WebFront
 		public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
 		{  
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add( Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.igual, idFiltro) );
+			filtro.criterios.Add( Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.Igual, idFiltro) );
       	return updateS( (Factura)_objeto, filtro, conexion, out error );
 		}
 
 		public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add( Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.igual, idFiltro) );
+			filtro.criterios.Add( Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.Igual, idFiltro) );
       	return updateS( (Factura)_objeto, filtro, conexion, transaccion, out error );
 		}
 
