@@ -35,19 +35,19 @@ public class FacturaCustomDALC : BaseDALC
             else if (criterios != string.Empty)
                 criterios = " Where " + criterios.Substring(4);
         }
-        string sql = "SELECT DISTINCT Factura.Id_Factura, Factura.Empresa, Factura.EmpresaDestino, Factura.Sucursal, Factura.Tipo, Factura.Numero, " +
-                    "Factura.FechaFactura, Factura.ClaseFactura, Factura.CodigoResolucion, Factura.CodigoTercero, Factura.CodigoDireccionTercero, " +
-                    "Factura.DireccionEntrega, Factura.CodigoZona, Factura.CodigoVendedor, Factura.CodigoFormaPago, Factura.NumeroCuota, Factura.Frecuencia, " +
-                    "Factura.Descripcion, Factura.FechaEntrega, Factura.FechaProduccion, Factura.ValorCosto, Factura.ValorImpuestos, Factura.ValorRetencion, " +
-                    "Factura.ValorSubTotal, Factura.ValorDescuento, Factura.ValorOtros, Factura.ValorTotal, Factura.ValorInicial, Factura.ValorPendiente, " +
-                    "Factura.ValorBase, Factura.ValorLetras, Factura.CodigoMoneda, Factura.TasaCambio, Factura.FechaSistema, Factura.FechaAutorizacion, " +
-                    "Factura.CodigoCondicion, Factura.ValorCuota, Factura.ValorPrimerCuota, Factura.FechaPrimerCuota, Factura.CodigoConcepto, " +
-                    "Factura.ValorMinimoInicial, Factura.MinimoInicial, Factura.ValorBaseIva, Factura.Usuario, Factura.Estado,Factura.Hora, " +
-                    "Factura.TipoFactura,Factura.NumeroFactura,Factura.Generada,Factura.Contabilizada,Factura.CUFE,Factura.Representacion," +
-                    "Factura.TipoSoporte,Factura.NumeroSoporte,Factura.TipoRespaldo,Factura.NumeroRespaldo " +
-                    "FROM Npgsqlo.Factura " +
-                    " INNER JOIN Npgsqlo.DetalleFactura (nolock) ON Npgsqlo.Factura.Id_Factura = Npgsqlo.DetalleFactura.CodigoFactura " +
-                    "INNER JOIN Npgsqlo.TipoDocumento (nolock) ON Npgsqlo.Factura.Tipo = Npgsqlo.TipoDocumento.CodigoTipoDocumento " + criterios;
+        string sql = "SELECT DISTINCT \"Factura\".\"Id_Factura\", \"Factura\".\"Empresa\", \"Factura\".\"EmpresaDestino\", \"Factura\".\"Sucursal\", \"Factura\".\"Tipo\", \"Factura\".\"Numero\", " +
+                    "\"Factura\".\"FechaFactura\", \"Factura\".\"ClaseFactura\", \"Factura\".\"CodigoResolucion\", \"Factura\".\"CodigoTercero\", \"Factura\".\"CodigoDireccionTercero\", " +
+                    "\"Factura\".\"DireccionEntrega\", \"Factura\".\"CodigoZona\", \"Factura\".\"CodigoVendedor\", \"Factura\".\"CodigoFormaPago\", \"Factura\".\"NumeroCuota\", \"Factura\".\"Frecuencia\", " +
+                    "\"Factura\".\"Descripcion\", \"Factura\".\"FechaEntrega\", \"Factura\".\"FechaProduccion\", \"Factura\".\"ValorCosto\", \"Factura\".\"ValorImpuestos\", \"Factura\".\"ValorRetencion\", " +
+                    "\"Factura\".\"ValorSubTotal\", \"Factura\".\"ValorDescuento\", \"Factura\".\"ValorOtros\", \"Factura\".\"ValorTotal\", \"Factura\".\"ValorInicial\", \"Factura\".\"ValorPendiente\", " +
+                    "\"Factura\".\"ValorBase\", \"Factura\".\"ValorLetras\", \"Factura\".\"CodigoMoneda\", \"Factura\".\"TasaCambio\", \"Factura\".\"FechaSistema\", \"Factura\".\"FechaAutorizacion\", " +
+                    "\"Factura\".\"CodigoCondicion\", \"Factura\".\"ValorCuota\", \"Factura\".\"ValorPrimerCuota\", \"Factura\".\"FechaPrimerCuota\", \"Factura\".\"CodigoConcepto\", " +
+                    "\"Factura\".\"ValorMinimoInicial\", \"Factura\".\"MinimoInicial\", \"Factura\".\"ValorBaseIva\", \"Factura\".\"Usuario\", \"Factura\".\"Estado\",\"Factura\".\"Hora\", " +
+                    "\"Factura\".\"TipoFactura\",\"Factura\".\"NumeroFactura\",\"Factura\".\"Generada\",\"Factura\".\"Contabilizada\",\"Factura\".\"CUFE\",\"Factura\".\"Representacion\"," +
+                    "\"Factura\".\"TipoSoporte\",\"Factura\".\"NumeroSoporte\",\"Factura\".\"TipoRespaldo\",\"Factura\".\"NumeroRespaldo\" " +
+                    "FROM \"Factura\" " +
+                    " INNER JOIN \"DetalleFactura\" ON \"Factura\".\"Id_Factura\" = \"DetalleFactura\".\"CodigoFactura\" " +
+                    "INNER JOIN \"TipoDocumento\" ON \"Factura\".\"Tipo\" = \"TipoDocumento\".\"CodigoTipoDocumento\" " + criterios;
         try
         {
             error = string.Empty;
@@ -79,18 +79,18 @@ public class FacturaCustomDALC : BaseDALC
             else if (criterios != string.Empty)
                 criterios = " Where " + criterios.Substring(4);
         }
-        string sql = "SELECT DISTINCT Factura.Id_Factura, Factura.Empresa, Factura.Sucursal, Factura.Tipo, Factura.Numero, " +
-                    "Factura.FechaFactura, Factura.ClaseFactura, Factura.CodigoResolucion, Factura.CodigoTercero, Factura.CodigoDireccionTercero, " +
-                    "Factura.DireccionEntrega, Factura.CodigoZona, Factura.CodigoVendedor, Factura.CodigoFormaPago, Factura.NumeroCuota, Factura.Frecuencia, " +
-                    "Factura.Descripcion, Factura.FechaEntrega, Factura.FechaProduccion, Factura.ValorCosto, Factura.ValorImpuestos, Factura.ValorRetencion, " +
-                    "Factura.ValorSubTotal, Factura.ValorDescuento, Factura.ValorOtros, Factura.ValorTotal, Factura.ValorInicial, Factura.ValorPendiente, " +
-                    "Factura.ValorBase, Factura.ValorLetras, Factura.CodigoMoneda, Factura.TasaCambio, Factura.FechaSistema, Factura.FechaAutorizacion, " +
-                    "Factura.CodigoCondicion, Factura.ValorCuota, Factura.ValorPrimerCuota, Factura.FechaPrimerCuota, Factura.CodigoConcepto, " +
-                    "Factura.Usuario, Factura.Estado, DetalleFactura.CodigoProducto, Factura.Hora, TipoFactura,NumeroFactura,Generada,Contabilizada,CUFE,Representacion," +
-                    "Factura.TipoSoporte,Factura.NumeroSoporte,TipoRespaldo,NumeroRespaldo " +
-                    "FROM Npgsqlo.Factura " +
-                    " INNER JOIN Npgsqlo.DetalleFactura with(nolock) ON Npgsqlo.Factura.Id_Factura = Npgsqlo.DetalleFactura.CodigoFactura " +
-                    "INNER JOIN Npgsqlo.TipoDocumento with(nolock) ON Npgsqlo.Factura.Tipo = Npgsqlo.TipoDocumento.CodigoTipoDocumento " + criterios;
+        string sql = "SELECT DISTINCT \"Factura\".\"Id_Factura\", \"Factura\".\"Empresa\", \"Factura\".\"Sucursal\", \"Factura\".\"Tipo\", \"Factura\".\"Numero\", " +
+                    "\"Factura\".\"FechaFactura\", \"Factura\".\"ClaseFactura\", \"Factura\".\"CodigoResolucion\", \"Factura\".\"CodigoTercero\", \"Factura\".\"CodigoDireccionTercero\", " +
+                    "\"Factura\".\"DireccionEntrega\", \"Factura\".\"CodigoZona\", \"Factura\".\"CodigoVendedor\", \"Factura\".\"CodigoFormaPago\", \"Factura\".\"NumeroCuota\", \"Factura\".\"Frecuencia\", " +
+                    "\"Factura\".\"Descripcion\", \"Factura\".\"FechaEntrega\", \"Factura\".\"FechaProduccion\", \"Factura\".\"ValorCosto\", \"Factura\".\"ValorImpuestos\", \"Factura\".\"ValorRetencion\", " +
+                    "\"Factura\".\"ValorSubTotal\", \"Factura\".\"ValorDescuento\", \"Factura\".\"ValorOtros\", \"Factura\".\"ValorTotal\", \"Factura\".\"ValorInicial\", \"Factura\".\"ValorPendiente\", " +
+                    "\"Factura\".\"ValorBase\", \"Factura\".\"ValorLetras\", \"Factura\".\"CodigoMoneda\", \"Factura\".\"TasaCambio\", \"Factura\".\"FechaSistema\", \"Factura\".\"FechaAutorizacion\", " +
+                    "\"Factura\".\"CodigoCondicion\", \"Factura\".\"ValorCuota\", \"Factura\".\"ValorPrimerCuota\", \"Factura\".\"FechaPrimerCuota\", \"Factura\".\"CodigoConcepto\", " +
+                    "\"Factura\".\"Usuario\", \"Factura\".\"Estado\", \"DetalleFactura\".\"CodigoProducto\", \"Factura\".\"Hora\", \"TipoFactura\",\"NumeroFactura\",\"Generada\",\"Contabilizada\",\"CUFE\",\"Representacion\"," +
+                    "\"Factura\".\"TipoSoporte\",\"Factura\".\"NumeroSoporte\",\"TipoRespaldo\",\"NumeroRespaldo\" " +
+                    "FROM \"Factura\" " +
+                    " INNER JOIN \"DetalleFactura\" ON \"Factura\".\"Id_Factura\" = \"DetalleFactura\".\"CodigoFactura\" " +
+                    "INNER JOIN \"TipoDocumento\" ON \"Factura\".\"Tipo\" = \"TipoDocumento\".\"CodigoTipoDocumento\" " + criterios;
         try
         {
             error = string.Empty;
@@ -174,18 +174,18 @@ public class FacturaCustomDALC : BaseDALC
             else if (criterios != string.Empty)
                 criterios = " Where " + criterios.Substring(4);
         }
-        string sql = "SELECT [Id_Factura],[Empresa],[Sucursal],[Tipo],[Numero],[FechaFactura],[ClaseFactura],[CodigoResolucion],[CodigoTercero]," +
-                    "[CodigoDireccionTercero],[DireccionEntrega],[CodigoZona],[CodigoVendedor],[CodigoFormaPago],[NumeroCuota],[Frecuencia],[Descripcion]," +
-                    "[FechaEntrega],[FechaProduccion],[ValorCosto],[ValorImpuestos],[ValorRetencion],[ValorSubTotal],[ValorDescuento],[ValorOtros],[ValorTotal]," +
-                    "[ValorBase],[ValorLetras],[ValorInicial],[ValorPendiente],[CodigoMoneda],[TasaCambio],[FechaSistema],[FechaAutorizacion]," +
-                    "[CodigoCondicion],[ValorCuota],[ValorPrimerCuota],[FechaPrimerCuota],[Usuario],[Estado],[CodigoConcepto],[ValorBaseIva],[ValorMinimoInicial],[MinimoInicial],[hora]"
+        string sql = "SELECT \"Id_Factura\",\"Empresa\",\"Sucursal\",\"Tipo\",\"Numero\",\"FechaFactura\",\"ClaseFactura\",\"CodigoResolucion\",\"CodigoTercero\"," +
+                    "\"CodigoDireccionTercero\",\"DireccionEntrega\",\"CodigoZona\",\"CodigoVendedor\",\"CodigoFormaPago\",\"NumeroCuota\",\"Frecuencia\",\"Descripcion\"," +
+                    "\"FechaEntrega\",\"FechaProduccion\",\"ValorCosto\",\"ValorImpuestos\",\"ValorRetencion\",\"ValorSubTotal\",\"ValorDescuento\",\"ValorOtros\",\"ValorTotal\"," +
+                    "\"ValorBase\",\"ValorLetras\",\"ValorInicial\",\"ValorPendiente\",\"CodigoMoneda\",\"TasaCambio\",\"FechaSistema\",\"FechaAutorizacion\"," +
+                    "\"CodigoCondicion\",\"ValorCuota\",\"ValorPrimerCuota\",\"FechaPrimerCuota\",\"Usuario\",\"Estado\",\"CodigoConcepto\",\"ValorBaseIva\",\"ValorMinimoInicial\",\"MinimoInicial\",\"Hora\""
 
-                    + ", TipoFactura,NumeroFactura,Generada,Contabilizada,CUFE,Representacion," +
-                    "TipoSoporte,NumeroSoporte,TipoRespaldo,NumeroRespaldo" +
+                    + ", \"TipoFactura\",\"NumeroFactura\",\"Generada\",\"Contabilizada\",\"CUFE\",\"Representacion\"," +
+                    "\"TipoSoporte\",\"NumeroSoporte\",\"TipoRespaldo\",\"NumeroRespaldo\"" +
 
-                    " FROM [Npgsqlo].[Factura]  " +
-                    "INNER JOIN (SELECT MAX(Numero) AS NumeroMax FROM Factura  " + criterios + ") [FacturaMax] " +
-                    "ON [Npgsqlo].[Factura].[Numero] = [FacturaMax].NumeroMax " + criterios;
+                    " FROM \"Factura\"  " +
+                    "INNER JOIN (SELECT MAX(\"Numero\") AS \"NumeroMax\" FROM \"Factura\"  " + criterios + ") \"FacturaMax\" " +
+                    "ON \"Factura\".\"Numero\" = \"FacturaMax\".\"NumeroMax\" " + criterios;
         try
         {
             error = string.Empty;
