@@ -16,7 +16,7 @@ namespace WebFront.Tests
         public static readonly string Cadena = Environment.GetEnvironmentVariable("WEBFRONT_DB")
             ?? "Host=127.0.0.1;Port=55432;Username=postgres;Database=webfront";
 
-        protected Base()
+        static Base()
         {
             BaseDALC.CadenaConexion = Cadena;
         }
