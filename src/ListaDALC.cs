@@ -28,12 +28,12 @@ namespace WebFront
             foreach (Criterio item in filtro.criterios)
                 AddWhereParameter(ht, item, ref _sql);
             if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-                _sql = " Where " + filtro.criterioAvanzado;
+                _sql = " Where " + filtro.criterioAvanzado + _sql;
             else
        		    if (_sql != string.Empty) _sql = " Where " + _sql.Substring(4);
         }
 
-        _sql = "Select Lista.Id_Lista, Lista.TipoNumero, Lista.CodigoLista, Lista.NombreLista, Lista.Descripcion, Lista.Usuario, Lista.Estado From Lista " + _sql;
+        _sql = "Select \"Lista\".\"Id_Lista\", \"Lista\".\"TipoNumero\", \"Lista\".\"CodigoLista\", \"Lista\".\"NombreLista\", \"Lista\".\"Descripcion\", \"Lista\".\"Usuario\", \"Lista\".\"Estado\" From \"Lista\" " + _sql;
 
         try{
 
@@ -62,7 +62,7 @@ namespace WebFront
             sql = "1=1";
 
        
-        string _sql = string.Format("SELECT {0}.Id_{0}, {0}.Codigo{0}, {0}.Nombre{0}, {0}.Estado FROM {0} WHERE {1} ", Tabla, sql);
+        string _sql = string.Format("SELECT \"{0}\".\"Id_{0}\", \"{0}\".\"Codigo{0}\", \"{0}\".\"Nombre{0}\", \"{0}\".\"Estado\" FROM \"{0}\" WHERE {1} ", Tabla, sql);
 
         try
         {
@@ -103,7 +103,7 @@ namespace WebFront
       		    if (_sql != string.Empty) _sql = " Where " + _sql.Substring(4);
         }
 
-        _sql = string.Format("SELECT {0}.Id_{0}, {0}.Codigo{0}, {0}.Nombre{0}, {0}.Estado FROM {0}  {1} ",Tabla, _sql);
+        _sql = string.Format("SELECT \"{0}\".\"Id_{0}\", \"{0}\".\"Codigo{0}\", \"{0}\".\"Nombre{0}\", \"{0}\".\"Estado\" FROM \"{0}\"  {1} ",Tabla, _sql);
         try{
 
 
@@ -183,7 +183,7 @@ namespace WebFront
                 if (_sql != string.Empty) _sql = " Where " + _sql.Substring(4);
         }
 
-        _sql = string.Format("SELECT {0}.Id_{0} as Id_Tabla, {0}.Codigo{0} as Codigo, {0}.Nombre{0} as Nombre, {0}.Estado FROM {0} {1} ", Tabla, _sql);
+        _sql = string.Format("SELECT \"{0}\".\"Id_{0}\" as \"Id_Tabla\", \"{0}\".\"Codigo{0}\" as \"Codigo\", \"{0}\".\"Nombre{0}\" as \"Nombre\", \"{0}\".\"Estado\" FROM \"{0}\" {1} ", Tabla, _sql);
         try
         {
 
@@ -224,7 +224,7 @@ namespace WebFront
       		    if (_sql != string.Empty) _sql = " Where " + _sql.Substring(4);
         }
 
-        strSelect = string.Format("SELECT * FROM {0} where {0}.Id_{0}=-1 ", Tabla);
+        strSelect = string.Format("SELECT * FROM \"{0}\" where \"{0}\".\"Id_{0}\"=-1 ", Tabla);
 
         // aqui valida si trae el campo o no
         string campoempresa = "";
@@ -255,9 +255,9 @@ namespace WebFront
         }
 
         if (campoempresa != "")
-            strSelect = string.Format("SELECT {0}.Id_{0}, {0}.Codigo{0}, {0}.Nombre{0}, {0}.Estado , {0}.{2} FROM {0} {1} ", Tabla, _sql, campoempresa);
+            strSelect = string.Format("SELECT \"{0}\".\"Id_{0}\", \"{0}\".\"Codigo{0}\", \"{0}\".\"Nombre{0}\", \"{0}\".\"Estado\" , \"{0}\".\"{2}\" FROM \"{0}\" {1} ", Tabla, _sql, campoempresa);
         else
-            strSelect = string.Format("SELECT {0}.Id_{0}, {0}.Codigo{0}, {0}.Nombre{0}, {0}.Estado FROM {0} {1} ", Tabla, _sql);
+            strSelect = string.Format("SELECT \"{0}\".\"Id_{0}\", \"{0}\".\"Codigo{0}\", \"{0}\".\"Nombre{0}\", \"{0}\".\"Estado\" FROM \"{0}\" {1} ", Tabla, _sql);
 
         try{
 
@@ -302,7 +302,7 @@ namespace WebFront
       		    if (_sql != string.Empty) _sql = " Where " + _sql.Substring(4);
         }
 
-        _sql = string.Format("SELECT {1} FROM {0} {2} ",Tabla,campos, _sql);
+        _sql = string.Format("SELECT {1} FROM \"{0}\" {2} ",Tabla,campos, _sql);
         try{
             DataTable dt = GetDataTable(_sql, ht, paginaInicial,registrosPagina, conexion, out error);
             return dt;
@@ -371,7 +371,7 @@ namespace WebFront
       		    if (_sql != string.Empty) _sql = " Where " + _sql.Substring(4);
         }
 
-        _sql = "Select Lista.Id_Lista, Lista.TipoNumero, Lista.CodigoLista, Lista.NombreLista, Lista.Descripcion, Lista.Usuario, Lista.Estado From Lista " + _sql;
+        _sql = "Select \"Lista\".\"Id_Lista\", \"Lista\".\"TipoNumero\", \"Lista\".\"CodigoLista\", \"Lista\".\"NombreLista\", \"Lista\".\"Descripcion\", \"Lista\".\"Usuario\", \"Lista\".\"Estado\" From \"Lista\" " + _sql;
 
         try
 		{
@@ -443,7 +443,7 @@ namespace WebFront
             error = "No se especificaron valores de filtro.";
             return -1;
         }
-        _sql = "Delete From Lista Where " + _sql.Substring(4);
+        _sql = "Delete From \"Lista\" Where " + _sql.Substring(4);
         try
 		{
             
@@ -516,7 +516,7 @@ namespace WebFront
         }
 
        
-          string sql = "Update Lista Set " + paramUpd.Substring(1) + paramWhere;
+          string sql = "Update \"Lista\" Set " + paramUpd.Substring(1) + paramWhere;
           try
 		{
            
@@ -552,7 +552,7 @@ namespace WebFront
           Hashtable ht = new Hashtable();
 
            
-            string sql="Insert Into Lista(TipoNumero, CodigoLista, NombreLista, Descripcion, Usuario, Estado) "
+            string sql="Insert Into \"Lista\"(\"TipoNumero\", \"CodigoLista\", \"NombreLista\", \"Descripcion\", \"Usuario\", \"Estado\") "
             +" Values (@TipoNumero, @CodigoLista, @NombreLista, @Descripcion, @Usuario, @Estado) ";
    AddInsertParameter(ht, "TipoNumero",objeto.TipoNumero);
    AddInsertParameter(ht, "CodigoLista",objeto.CodigoLista);
@@ -601,7 +601,7 @@ namespace WebFront
         }
 
 
-        strSelect = string.Format("SELECT * FROM {0}  where {0}.Id_{0}=-1 ", Tabla);
+        strSelect = string.Format("SELECT * FROM \"{0}\"  where \"{0}\".\"Id_{0}\"=-1 ", Tabla);
 
         // aqui valida si trae el campo o no
         string campoempresa = "";
@@ -640,10 +640,10 @@ namespace WebFront
         }
 
         bool bExisteEmpresa = (campoempresa != "");
-        strSelect = string.Format("SELECT {0}.Id_{0} as Id_Tabla, {0}.Codigo{0} as Codigo, {0}.Nombre{0} as Nombre, {0}.Estado FROM {0} {1} ", Tabla, _sql);
+        strSelect = string.Format("SELECT \"{0}\".\"Id_{0}\" as \"Id_Tabla\", \"{0}\".\"Codigo{0}\" as \"Codigo\", \"{0}\".\"Nombre{0}\" as \"Nombre\", \"{0}\".\"Estado\" FROM \"{0}\" {1} ", Tabla, _sql);
 
         if (!string.IsNullOrEmpty(campoempresa))
-            strSelect = string.Format("SELECT {0}.Id_{0} as Id_Tabla, {0}.Codigo{0} as Codigo, {0}.Nombre{0} as Nombre, {0}.Estado, {0}.{2} FROM {0} {1} ", Tabla, _sql, campoempresa);
+            strSelect = string.Format("SELECT \"{0}\".\"Id_{0}\" as \"Id_Tabla\", \"{0}\".\"Codigo{0}\" as \"Codigo\", \"{0}\".\"Nombre{0}\" as \"Nombre\", \"{0}\".\"Estado\", \"{0}\".\"{2}\" FROM \"{0}\" {1} ", Tabla, _sql, campoempresa);
 
         try
         {
@@ -659,7 +659,7 @@ namespace WebFront
 
             dt = dt.DefaultView.ToTable(true);
 
-            if (!bExisteEmpresa)
+            if (bExisteEmpresa)
                 dt.Columns.Remove(campoempresa);
 
             return dt;
@@ -698,7 +698,7 @@ namespace WebFront
                 if (_sql != string.Empty) _sql = " Where " + _sql.Substring(4);
         }
 
-        strSelect = string.Format("SELECT * FROM {0}  where {0}.Id_{0}=-1 ", strtabla);
+        strSelect = string.Format("SELECT * FROM \"{0}\"  where \"{0}\".\"Id_{0}\"=-1 ", strtabla);
 
         // aqui valida si trae el campo o no
         string campoempresa = "";
@@ -732,12 +732,12 @@ namespace WebFront
         bool bExisteEmpresa = true;
         if (campos.IndexOf( campoempresa) == -1)
         {
-            campos = campos + "," + campoempresa;
+            campos = campos + ",\"" + campoempresa + "\"";
             bExisteEmpresa = false;
 
         }
 
-        strSelect = string.Format("Select {0}  from {1} {2} ", campos, strtabla, _sql);
+        strSelect = string.Format("Select {0}  from \"{1}\" {2} ", campos, strtabla, _sql);
         try
         {
             DataTable dt = GetDataTable(strSelect, ht, paginaInicial, registrosPagina, conexion, out error);
@@ -768,7 +768,7 @@ namespace WebFront
     }
 
       public static long GetMaxCampo( string Tabla, string Campo, NpgsqlConnection conexion, out string error){           
-        string sql = string.Format("Select isnull(Max({0}),0) From {1} ", Campo, Tabla);        
+        string sql = string.Format("Select COALESCE(Max(\"{0}\"),0) From \"{1}\" ", Campo, Tabla);        
 
         Hashtable ht = new Hashtable();
         try {
@@ -801,14 +801,14 @@ namespace WebFront
                 AddWhereParameter(ht, item, ref _sql);
 
             if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-                _sql = " Where " + filtro.criterioAvanzado;
+                _sql = " Where " + filtro.criterioAvanzado + _sql;
             else
                 if (_sql != string.Empty) _sql = " Where " + _sql.Substring(4);
 
         }
 
 
-        string sql = string.Format("Select Max({0}) From {1} {2}", Campo, Tabla, _sql);
+        string sql = string.Format("Select Max(\"{0}\") From \"{1}\" {2}", Campo, Tabla, _sql);
 
         
         try
@@ -851,7 +851,7 @@ namespace WebFront
         }
 
 
-        string sql = string.Format("Select isnull(Min({0}),0) From {1}  {2}", Campo, Tabla, _sql);
+        string sql = string.Format("Select COALESCE(Min(\"{0}\"),0) From \"{1}\"  {2}", Campo, Tabla, _sql);
         
 
         try
@@ -917,7 +917,7 @@ namespace WebFront
                 if (_sql != string.Empty) _sql = " Where " + _sql.Substring(4);
         }
 
-        _sql = string.Format("SELECT {1} FROM {0} {2} ", Tabla, Campo, _sql);
+        _sql = string.Format("SELECT {1} FROM \"{0}\" {2} ", Tabla, Campo, _sql);
         try
         {
             return Convert.ToString(ExecuteScalar(_sql, ht, conexion, out error));
