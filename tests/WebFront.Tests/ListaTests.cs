@@ -27,7 +27,7 @@ namespace WebFront.Tests
         }
 
         [Fact]
-        public void Create_y_getList_con_filtro()
+        public void CreateYGetListConFiltro()
         {
             string error, usuario = Unico();
             Crear(usuario, 1);
@@ -39,7 +39,7 @@ namespace WebFront.Tests
         }
 
         [Fact]
-        public void GetElement_por_id()
+        public void GetElementPorId()
         {
             string error;
             Lista creada = Crear(Unico());
@@ -50,7 +50,7 @@ namespace WebFront.Tests
         }
 
         [Fact]
-        public void Update_por_id_escribe_solo_las_columnas_asignadas()
+        public void UpdatePorIdEscribeSoloLasColumnasAsignadas()
         {
             string error;
             Lista creada = Crear(Unico());
@@ -63,7 +63,7 @@ namespace WebFront.Tests
         }
 
         [Fact]
-        public void Delete_por_id()
+        public void DeletePorId()
         {
             string error;
             Lista creada = Crear(Unico());
@@ -75,7 +75,7 @@ namespace WebFront.Tests
 
         /// <summary>A criterioAvanzado is ANDed with the criterios, as in every other select.</summary>
         [Fact]
-        public void CriterioAvanzado_se_suma_a_los_criterios()
+        public void CriterioAvanzadoSeSumaALosCriterios()
         {
             string error, usuario = Unico();
             Crear(usuario, 1);
@@ -122,7 +122,7 @@ namespace WebFront.Tests
         }
 
         [Fact]
-        public void GetListDS_de_un_catalogo()
+        public void GetListDSDeUnCatalogo()
         {
             string error, usuario = Unico();
             NuevoPais(usuario);
@@ -132,7 +132,7 @@ namespace WebFront.Tests
         }
 
         [Fact]
-        public void GetListCDS_da_Id_Tabla_Codigo_y_Nombre()
+        public void GetListCDSDaIdTablaCodigoYNombre()
         {
             string error, usuario = Unico();
             NuevoPais(usuario);
@@ -142,7 +142,7 @@ namespace WebFront.Tests
         }
 
         [Fact]
-        public void GetListSTablaCriterio_con_condicion_y_sin_ella()
+        public void GetListSTablaCriterioConCondicionYSinElla()
         {
             string error, usuario = Unico();
             NuevoPais(usuario);
@@ -154,7 +154,7 @@ namespace WebFront.Tests
         }
 
         [Fact]
-        public void GetListDSC_trae_todas_las_columnas()
+        public void GetListDSCTraeTodasLasColumnas()
         {
             string error, usuario = Unico();
             NuevoPais(usuario);
@@ -162,7 +162,7 @@ namespace WebFront.Tests
         }
 
         [Fact]
-        public void GetListDS_con_las_columnas_del_llamador()
+        public void GetListDSConLasColumnasDelLlamador()
         {
             string error, usuario = Unico();
             NuevoPais(usuario);
@@ -186,7 +186,7 @@ namespace WebFront.Tests
         }
 
         [Fact]
-        public void GetListEmpresaDS_deja_solo_la_empresa()
+        public void GetListEmpresaDSDejaSoloLaEmpresa()
         {
             string error, usuario = Unico(), empresa = DosEmpresas(usuario);
             DataTable tabla = ListaDALC.getListEmpresaDS("EventoRadian", empresa, EventoDe(usuario), 0, 0, null, out error);
@@ -196,7 +196,7 @@ namespace WebFront.Tests
 
         /// <summary>The company column is added to the caller's columns only to filter, and dropped again.</summary>
         [Fact]
-        public void GetListEmpresaDS_con_columnas_del_llamador()
+        public void GetListEmpresaDSConColumnasDelLlamador()
         {
             string error, usuario = Unico(), empresa = DosEmpresas(usuario);
             DataTable tabla = ListaDALC.getListEmpresaDS("EventoRadian", empresa, "\"NombreEventoRadian\"", EventoDe(usuario), 0, 0, null, out error);
@@ -206,7 +206,7 @@ namespace WebFront.Tests
 
         /// <summary>The company column filters and is dropped; a table without one is listed whole.</summary>
         [Fact]
-        public void GetListCDSEmpresa_con_y_sin_columna_de_empresa()
+        public void GetListCDSEmpresaConYSinColumnaDeEmpresa()
         {
             string error, usuario = Unico(), empresa = DosEmpresas(usuario);
             DataTable tabla = ListaDALC.getListCDSEmpresa("EventoRadian", empresa, EventoDe(usuario), 0, 0, null, out error);
@@ -217,7 +217,7 @@ namespace WebFront.Tests
         }
 
         [Fact]
-        public void GetMaxCampo_el_mayor_y_0_en_tabla_vacia()
+        public void GetMaxCampoElMayorY0EnTablaVacia()
         {
             string error;
             Lista creada = Crear(Unico());
@@ -233,7 +233,7 @@ namespace WebFront.Tests
         }
 
         [Fact]
-        public void GetMinCampo_el_menor_y_0_sin_filas()
+        public void GetMinCampoElMenorY0SinFilas()
         {
             string error, usuario = Unico();
             Crear(usuario, 3);
@@ -245,7 +245,7 @@ namespace WebFront.Tests
         }
 
         [Fact]
-        public void GetMaxCampoString_con_filtro()
+        public void GetMaxCampoStringConFiltro()
         {
             string error, usuario = Unico();
             Crear(usuario, 3);
@@ -255,7 +255,7 @@ namespace WebFront.Tests
         }
 
         [Fact]
-        public void GetListDSCustom_consulta_y_ejecuta()
+        public void GetListDSCustomConsultaYEjecuta()
         {
             string error, usuario = Unico();
             Lista creada = Crear(usuario);
@@ -266,7 +266,7 @@ namespace WebFront.Tests
         }
 
         [Fact]
-        public void GetCasteoSQL_y_GetPalabraReservadaFormato_dan_lo_que_selecciona_su_SQL()
+        public void GetCasteoSQLYGetPalabraReservadaFormatoDanLoQueSeleccionaSuSQL()
         {
             string error, usuario = Unico();
             Assert.Equal("42", ListaDALC.GetCasteoSQL("41", "CAST({0} AS integer) + 1", null, out error));
