@@ -76,7 +76,7 @@ namespace WebFront
 			Hashtable htFieldsValues = new Hashtable();
 			try
 			{
-				return (CadenaConexion == "") ? Convert.ToInt64(ExecuteScalar(strSQL, htFieldsValues, conexion, null, out error)) : Convert.ToInt64(ExecuteScalar(strSQL, htFieldsValues, conexion,null, out error));
+				return (CadenaConexion == "") ? Convert.ToInt64(ExecuteScalar(strSQL, htFieldsValues, conexion, out error)) : Convert.ToInt64(ExecuteScalar(strSQL, htFieldsValues, conexion, out error));
 			}
 			catch (Exception e)
 			{
