@@ -143,7 +143,7 @@ public class FacturaCustomDALC : BaseDALC
 
         try
         {
-            return ExecuteNonQuery("Update \"Factura\" Set " + actualizaciones.Substring(1) + criterios, parametros, conexion, null, out error);
+            return ExecuteNonQuery("Update \"Factura\" Set " + actualizaciones.Substring(1) + criterios, parametros, conexion, out error);
         }
         catch (Exception ex)
         {

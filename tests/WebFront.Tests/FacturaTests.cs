@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using Npgsql;
 using Xunit;
 
 namespace WebFront.Tests
@@ -131,8 +132,12 @@ namespace WebFront.Tests
             long otra = NuevaFactura(usuario, "FV", 2);
             Factura cambio = new Factura { CUFE = "nuevo", Representacion = "pdf" };
 
-            Assert.Equal(1, FacturaCustomDALC.updateCUFES(cambio, Filtro(Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.Igual, id)), null, out error));
-            SinError(error);
+            using (NpgsqlConnection conexion = Conexion())
+            {
+                Assert.Equal(1, FacturaCustomDALC.updateCUFES(cambio, Filtro(Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.Igual, id)), conexion, out error));
+                SinError(error);
+                Assert.Equal(ConnectionState.Closed, conexion.State);
+            }
             Factura leida = FacturaDALC.getElementS(Filtro(Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.Igual, id)), null, null, out error);
             Assert.Equal("nuevo", leida.CUFE);
             Assert.Equal("pdf", leida.Representacion);

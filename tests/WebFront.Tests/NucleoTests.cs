@@ -147,7 +147,12 @@ namespace WebFront.Tests
             long maximo = PaisDALC.getListS(null, 0, 0, null, null, out error).Max(p => p.Id_Pais.Value);
             Assert.Equal(maximo + 1, ConsecutivoDALC.siguienteIdS("Pais", null, out error));
             Assert.Equal(maximo + 1, ConsecutivoDALC.siguienteIdS("Pais", "Id_Pais", null, out error));
-            Assert.Equal(4, ConsecutivoDALC.siguienteIdS("Pais", "Estado", "\"Usuario\" = '" + usuario + "'", null, out error));
+            using (NpgsqlConnection conexion = Conexion())
+            {
+                Assert.Equal(4, ConsecutivoDALC.siguienteIdS("Pais", "Estado", "\"Usuario\" = '" + usuario + "'", conexion, out error));
+                // Without a transaction the connection is closed again, as after every such call.
+                Assert.Equal(ConnectionState.Closed, conexion.State);
+            }
             using (NpgsqlConnection conexion = Conexion())
             {
                 conexion.Open();
