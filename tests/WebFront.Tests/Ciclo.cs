@@ -137,7 +137,7 @@ namespace WebFront.Tests
                 T esperado;
                 Assert.Equal(1, (int)conTransaccion.update(Cambio(usuario, out esperado), id, conexion, transaccion, out error));
                 SinError(error);
-                Igual(esperado, elementoS(Filtro(PorUsuario(usuario)), conexion, transaccion, out error));
+                Igual(esperado, elementoS(filtro, conexion, transaccion, out error));
 
                 Assert.Equal(1, (int)conTransaccion.delete(id, conexion, transaccion, out error));
                 SinError(error);
