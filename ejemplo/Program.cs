@@ -13,16 +13,16 @@ class Program
         string error;
         string departamento = "DEP" + DateTime.Now.Ticks;
 
-        long filas = new PaisDALC().create(new Pais { CodigoPais = "CO", NombrePais = "Colombia", Usuario = "ejemplo", Estado = 1 }, null, out error);
-        Console.WriteLine("Pais creado: {0} {1}", filas, error);
-        filas = new DepartamentoDALC().create(new Departamento { CodigoPais = "CO", CodigoDepartamento = departamento, NombreDepartamento = "Antioquia", Usuario = "ejemplo", Estado = 1 }, null, out error);
-        Console.WriteLine("Departamento creado: {0} {1}", filas, error);
+        long id = new PaisDALC().create(new Pais { CodigoPais = "CO", NombrePais = "Colombia", Usuario = "ejemplo", Estado = 1 }, null, out error);
+        Console.WriteLine("Pais creado: id {0} {1}", id, error);
+        id = new DepartamentoDALC().create(new Departamento { CodigoPais = "CO", CodigoDepartamento = departamento, NombreDepartamento = "Antioquia", Usuario = "ejemplo", Estado = 1 }, null, out error);
+        Console.WriteLine("Departamento creado: id {0} {1}", id, error);
 
         CiudadDALC ciudades = new CiudadDALC();
         foreach (string nombre in new[] { "Medellin", "Envigado" })
         {
-            filas = ciudades.create(new Ciudad { CodigoPais = "CO", CodigoDepartamento = departamento, CodigoCiudad = nombre.Substring(0, 3).ToUpper(), NombreCiudad = nombre, Usuario = "ejemplo", Estado = 1 }, null, out error);
-            Console.WriteLine("Ciudad creada: {0} {1} {2}", nombre, filas, error);
+            id = ciudades.create(new Ciudad { CodigoPais = "CO", CodigoDepartamento = departamento, CodigoCiudad = nombre.Substring(0, 3).ToUpper(), NombreCiudad = nombre, Usuario = "ejemplo", Estado = 1 }, null, out error);
+            Console.WriteLine("Ciudad creada: {0} id {1} {2}", nombre, id, error);
         }
 
         Filtro filtro = new Filtro();
@@ -34,7 +34,7 @@ class Program
 
         long primera = ((Ciudad)lista[0]).Id_Ciudad.Value;
         long segunda = ((Ciudad)lista[1]).Id_Ciudad.Value;
-        filas = ciudades.update(new Ciudad { NombreCiudad = "Medellin (renombrada)" }, primera, null, out error);
+        long filas = ciudades.update(new Ciudad { NombreCiudad = "Medellin (renombrada)" }, primera, null, out error);
         Console.WriteLine("Ciudad renombrada: {0} {1}", filas, error);
         Ciudad leida = (Ciudad)ciudades.getElement(primera, null, out error);
         Console.WriteLine("Ciudad leida: {0} {1} {2} {3}", leida.Id_Ciudad, leida.CodigoCiudad, leida.NombreCiudad, error);

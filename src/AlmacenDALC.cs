@@ -42,6 +42,7 @@ namespace WebFront
                     _datos = GetDataTable(strQuery, parametros, paginaInicial, registrosPagina, conexion, out error);
                 else
                     _datos = GetDataTable(strQuery, parametros, paginaInicial, registrosPagina, conexion, transaccion, out error);
+                if (_datos == null) return null;
                 foreach (DataRow _fila in _datos.Rows)
                     _lista.Add(Almacen.getObject(_fila));
                 return _lista;
@@ -159,7 +160,7 @@ namespace WebFront
                 foreach (Criterio cri in filtro.criterios)
                     AddWhereParameter(parametros, cri, ref condiciones);
                 if (!String.IsNullOrEmpty(filtro.criterioAvanzado))
-                    condiciones = " And " + filtro.criterioAvanzado;
+                    condiciones = " And " + filtro.criterioAvanzado + condiciones;
                 else if (condiciones != string.Empty)
                     condiciones = " And " + condiciones.Substring(4);
             }
@@ -188,7 +189,7 @@ namespace WebFront
                 foreach (Criterio cri in filtro.criterios)
                     AddWhereParameter(parametros, cri, ref condiciones);
                 if (!String.IsNullOrEmpty(filtro.criterioAvanzado))
-                    condiciones = " And " + filtro.criterioAvanzado;
+                    condiciones = " And " + filtro.criterioAvanzado + condiciones;
                 else if (condiciones != string.Empty)
                     condiciones = " And " + condiciones.Substring(4);
             }
@@ -364,7 +365,8 @@ namespace WebFront
                 return -1;
             }
             Hashtable parametros = new Hashtable();
-            string strQuery = "Insert Into \"Almacen\"(\"CodigoEmpresa\", \"CodigoAlmacen\", \"NombreAlmacen\", \"Direccion\", \"Telefono\", \"CodigoCiudad\", \"NitEmpresa\", \"DigitoVerificacion\", \"CodigoPadre\", \"EsAutoretenedor\", \"EsAutoretenedorICA\", \"Usuario\", \"Estado\") Values (@CodigoEmpresa, @CodigoAlmacen, @NombreAlmacen, @Direccion, @Telefono, @CodigoCiudad, @NitEmpresa, @DigitoVerificacion, @CodigoPadre, @EsAutoretenedor, @EsAutoretenedorICA, @Usuario, @Estado) ";
+            string strQuery = "Insert Into \"Almacen\"(\"Id_Almacen\", \"CodigoEmpresa\", \"CodigoAlmacen\", \"NombreAlmacen\", \"Direccion\", \"Telefono\", \"CodigoCiudad\", \"NitEmpresa\", \"DigitoVerificacion\", \"CodigoPadre\", \"EsAutoretenedor\", \"EsAutoretenedorICA\", \"Usuario\", \"Estado\") Values (@Id_Almacen, @CodigoEmpresa, @CodigoAlmacen, @NombreAlmacen, @Direccion, @Telefono, @CodigoCiudad, @NitEmpresa, @DigitoVerificacion, @CodigoPadre, @EsAutoretenedor, @EsAutoretenedorICA, @Usuario, @Estado) ";
+				AddInsertParameter(parametros, "Id_Almacen", objeto.Id_Almacen);
 				AddInsertParameter(parametros, "CodigoEmpresa", objeto.CodigoEmpresa);
 				AddInsertParameter(parametros, "CodigoAlmacen", objeto.CodigoAlmacen);
 				AddInsertParameter(parametros, "NombreAlmacen", objeto.NombreAlmacen);
@@ -381,11 +383,11 @@ namespace WebFront
             try
             {
                 if (objeto.Id_Almacen != null)
-                    return ExecuteNonQueryIdentity(strQuery, parametros, conexion, out error);
+                    return ExecuteNonQuery(strQuery, parametros, conexion, out error);
 
                 //El primary key es AutoNumerico por lo tanto eliminar el parametro se ignora
-                strQuery = strQuery.Replace("\"Id_Almacen\",", "").Replace("@Id_Almacen,", "");
-                return ExecuteNonQuery(strQuery, parametros, conexion, out error);
+                strQuery = strQuery.Replace("\"Id_Almacen\",", "").Replace("@Id_Almacen,", "") + "Returning \"Id_Almacen\"";
+                return ExecuteNonQueryIdentity(strQuery, parametros, conexion, out error);
             }
             catch (Exception ex) 
             {
@@ -401,7 +403,8 @@ namespace WebFront
                 return -1;
             }
             Hashtable parametros = new Hashtable();
-            string strQuery = "Insert Into \"Almacen\"(\"CodigoEmpresa\", \"CodigoAlmacen\", \"NombreAlmacen\", \"Direccion\", \"Telefono\", \"CodigoCiudad\", \"NitEmpresa\", \"DigitoVerificacion\", \"CodigoPadre\", \"EsAutoretenedor\", \"EsAutoretenedorICA\", \"Usuario\", \"Estado\") Values (@CodigoEmpresa, @CodigoAlmacen, @NombreAlmacen, @Direccion, @Telefono, @CodigoCiudad, @NitEmpresa, @DigitoVerificacion, @CodigoPadre, @EsAutoretenedor, @EsAutoretenedorICA, @Usuario, @Estado) ";
+            string strQuery = "Insert Into \"Almacen\"(\"Id_Almacen\", \"CodigoEmpresa\", \"CodigoAlmacen\", \"NombreAlmacen\", \"Direccion\", \"Telefono\", \"CodigoCiudad\", \"NitEmpresa\", \"DigitoVerificacion\", \"CodigoPadre\", \"EsAutoretenedor\", \"EsAutoretenedorICA\", \"Usuario\", \"Estado\") Values (@Id_Almacen, @CodigoEmpresa, @CodigoAlmacen, @NombreAlmacen, @Direccion, @Telefono, @CodigoCiudad, @NitEmpresa, @DigitoVerificacion, @CodigoPadre, @EsAutoretenedor, @EsAutoretenedorICA, @Usuario, @Estado) ";
+				AddInsertParameter(parametros, "Id_Almacen", objeto.Id_Almacen);
 				AddInsertParameter(parametros, "CodigoEmpresa", objeto.CodigoEmpresa);
 				AddInsertParameter(parametros, "CodigoAlmacen", objeto.CodigoAlmacen);
 				AddInsertParameter(parametros, "NombreAlmacen", objeto.NombreAlmacen);
@@ -418,11 +421,11 @@ namespace WebFront
             try
             {
                 if (objeto.Id_Almacen != null)
-                    return ExecuteNonQueryIdentity(strQuery, parametros, conexion, transaccion, out error);
+                    return ExecuteNonQuery(strQuery, parametros, conexion, transaccion, out error);
 
                 //El primary key es AutoNumerico por lo tanto eliminar el parametro se ignora
-                strQuery = strQuery.Replace("\"Id_Almacen\",", "").Replace("@Id_Almacen,", "");
-                return ExecuteNonQuery(strQuery, parametros, conexion, transaccion, out error);
+                strQuery = strQuery.Replace("\"Id_Almacen\",", "").Replace("@Id_Almacen,", "") + "Returning \"Id_Almacen\"";
+                return ExecuteNonQueryIdentity(strQuery, parametros, conexion, transaccion, out error);
             }
             catch (Exception ex) 
             {

@@ -13,8 +13,9 @@ namespace WebFront
     public class BaseDALC
     {
         /// <summary>
-        /// A single static connection is shared by every instance and every call that passes a null
-        /// conexion, so calls on different threads all use the same connection.
+        /// Holds the connection string. A call that passes a null conexion opens a connection of
+        /// its own with it; only a transactional call given neither conexion nor transaccion
+        /// runs on this one.
         /// </summary>
         protected static NpgsqlConnection _db = new NpgsqlConnection();
 
@@ -51,9 +52,10 @@ namespace WebFront
             {
                 // The parameter name is the column part after the first dot, with quotes removed
                 // and "W" added. For example, t."Precio" becomes PrecioW, which keeps it apart
-                // from an update parameter named Precio in the same Hashtable. Two criteria on the
-                // same column give the same key, and Hashtable.Add throws on a duplicate key.
+                // from an update parameter named Precio in the same Hashtable. A second criterion
+                // on the same column has the Hashtable's count appended, PrecioW1 for example.
                 String nombreParametro = (criterio.elemento.Substring(criterio.elemento.IndexOf(".") + 1)).Replace("\"", "") + "W";
+                if (parameters.ContainsKey(nombreParametro)) nombreParametro += parameters.Count;
                 switch (criterio.operadorBinario)
                 {
                     case Criterio.EOperadorBinario.Like:
@@ -165,8 +167,8 @@ namespace WebFront
 
         private static NpgsqlParameter GetParameter(NpgsqlConnection conexion, String nombre, Object valor)
         {
-            // A null conexion yields a null parameter. Callers replace a null conexion with _db
-            // before this is reached.
+            // A null conexion yields a null parameter. Callers replace a null conexion with one of
+            // their own before this is reached.
             if (conexion != null)
                 return new NpgsqlParameter(nombre, valor);
             return null;
@@ -179,11 +181,11 @@ namespace WebFront
 
 
         /// <summary>
-        /// This returns the shared static connection, not a new one.
+        /// This returns a new connection on CadenaConexion, not yet open.
         /// </summary>
         public NpgsqlConnection CreaConexion()
         {
-            NpgsqlConnection conexion = _db;
+            NpgsqlConnection conexion = new NpgsqlConnection(CadenaConexion);
             return conexion;
 
         }
@@ -214,11 +216,14 @@ namespace WebFront
             return false;
         }
 
+        /// <summary>
+        /// A transaction starts with its connection's BeginTransaction; this returns true when one
+        /// is given and leaves it as it is. A null transaction returns false.
+        /// </summary>
         public bool IniciarTransaccion(NpgsqlTransaction Transaccion)
         {
             if (Transaccion != null)
             {
-                Transaccion.Rollback();
                 return true;
             }
             return false;
@@ -230,7 +235,7 @@ namespace WebFront
             error = String.Empty;
 
 
-            if (conexion == null) conexion = _db;
+            if (conexion == null) conexion = new NpgsqlConnection(CadenaConexion);
             NpgsqlCommand comando = null;
             DataSet dataSet = new DataSet();
             NpgsqlDataAdapter adapter = null;
@@ -288,7 +293,7 @@ namespace WebFront
         protected static DataTable GetDataTable(String sql, Hashtable parameters, Int32 paginaInicial, Int32 registrosPagina, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out String error)
         {
             error = String.Empty;
-            if (conexion == null) conexion = _db;
+            if (conexion == null) conexion = (transaccion == null) ? _db : transaccion.Connection;
             NpgsqlCommand comando = null;
             DataSet dataSet = new DataSet();
             NpgsqlDataAdapter adapter = null;
@@ -333,7 +338,7 @@ namespace WebFront
         protected static int ExecuteNonQuery(String sql, Hashtable parameters, NpgsqlConnection conexion, out String error)
         {
             error = String.Empty;
-            if (conexion == null) conexion = _db;
+            if (conexion == null) conexion = new NpgsqlConnection(CadenaConexion);
 
             NpgsqlCommand comando = null;
             try
@@ -379,7 +384,7 @@ namespace WebFront
         protected static int ExecuteNonQuery(String sql, Hashtable parameters, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out String error)
         {
             error = String.Empty;
-            if (conexion == null) conexion = _db;
+            if (conexion == null) conexion = (transaccion == null) ? _db : transaccion.Connection;
 
             NpgsqlCommand comando = null;
             try
@@ -426,7 +431,7 @@ namespace WebFront
         protected static long ExecuteNonQueryIdentity(String sql, Hashtable parameters, NpgsqlConnection conexion, out String error)
         {
             error = String.Empty;
-            if (conexion == null) conexion = _db;
+            if (conexion == null) conexion = new NpgsqlConnection(CadenaConexion);
 
             NpgsqlCommand comando = null;
             try
@@ -465,7 +470,7 @@ namespace WebFront
         protected static long ExecuteNonQueryIdentity(String sql, Hashtable parameters, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out String error)
         {
             error = String.Empty;
-            if (conexion == null) conexion = _db;
+            if (conexion == null) conexion = (transaccion == null) ? _db : transaccion.Connection;
             NpgsqlCommand comando = null;
             try
             {
@@ -503,7 +508,7 @@ namespace WebFront
         protected static Object ExecuteScalar(String sql, Hashtable parameters, NpgsqlConnection conexion, out String error)
         {
             error = String.Empty;
-            if (conexion == null) conexion = _db;
+            if (conexion == null) conexion = new NpgsqlConnection(CadenaConexion);
             NpgsqlCommand comando = null;
             try
             {
@@ -537,7 +542,7 @@ namespace WebFront
         protected static Object ExecuteScalar(String sql, Hashtable parameters, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out String error)
         {
             error = String.Empty;
-            if (conexion == null) conexion = _db;
+            if (conexion == null) conexion = (transaccion == null) ? _db : transaccion.Connection;
             NpgsqlCommand comando = null;
             try
             {
@@ -572,8 +577,7 @@ namespace WebFront
         /// Campos is split before the try, so a null Campos throws to the caller instead of being
         /// swallowed. Names must match column names exactly, case included, with no spaces trimmed:
         /// "Id, Nombre" keeps "Id" but drops "Nombre" because " Nombre" matches nothing. Any later
-        /// failure, such as a bad RowFilter expression, is swallowed and an empty table with no
-        /// columns is returned.
+        /// failure, such as a bad RowFilter expression, is thrown to the caller too.
         /// </summary>
         public static DataTable CopiaTabla(DataTable Datos, String Campos, String Condicion)
         {
@@ -613,7 +617,7 @@ namespace WebFront
             }
             catch (Exception)
             {
-
+                throw;
             }
             return Nueva;
         }
@@ -624,7 +628,7 @@ namespace WebFront
         protected static int ExeStoredProcedure(String sql, Hashtable parameters, NpgsqlConnection conexion, out String error)
         {
             error = String.Empty;
-            if (conexion == null) conexion = _db;
+            if (conexion == null) conexion = new NpgsqlConnection(CadenaConexion);
 
             NpgsqlCommand comando = null;
             try

@@ -53,6 +53,7 @@ namespace WebFront
 				DataTable dt = null;
 				if (transaccion == null) dt = GetDataTable(strSQL, htCriterios, paginaInicial, registrosPagina, conexion, out error);
 				else dt = GetDataTable(strSQL, htCriterios, paginaInicial, registrosPagina, conexion, transaccion, out error);
+				if (dt == null) return null;
 				foreach(DataRow dr in dt.Rows)
 					lObject.Add(Ciudad.getObject(dr));
 				return lObject;
@@ -461,7 +462,8 @@ namespace WebFront
 				return -1;
 			}
 			Hashtable htFieldsValues = new Hashtable();
-			string strSQL = "Insert Into \"Ciudad\"(\"CodigoPais\", \"CodigoDepartamento\", \"CodigoCiudad\", \"NombreCiudad\", \"Usuario\", \"Estado\", \"CodigoPostal\") Values (@CodigoPais, @CodigoDepartamento, @CodigoCiudad, @NombreCiudad, @Usuario, @Estado, @CodigoPostal) ";
+			string strSQL = "Insert Into \"Ciudad\"(\"Id_Ciudad\", \"CodigoPais\", \"CodigoDepartamento\", \"CodigoCiudad\", \"NombreCiudad\", \"Usuario\", \"Estado\", \"CodigoPostal\") Values (@Id_Ciudad, @CodigoPais, @CodigoDepartamento, @CodigoCiudad, @NombreCiudad, @Usuario, @Estado, @CodigoPostal) ";
+			AddInsertParameter(htFieldsValues, Ciudad.Elemento.Id_Ciudad.ToString(), objeto.Id_Ciudad);
 			AddInsertParameter(htFieldsValues, Ciudad.Elemento.CodigoPais.ToString(), objeto.CodigoPais);
 			AddInsertParameter(htFieldsValues, Ciudad.Elemento.CodigoDepartamento.ToString(), objeto.CodigoDepartamento);
 			AddInsertParameter(htFieldsValues, Ciudad.Elemento.CodigoCiudad.ToString(), objeto.CodigoCiudad);
@@ -472,9 +474,9 @@ namespace WebFront
 
 			try
 			{
-				if (objeto.Id_Ciudad != null) return ExecuteNonQueryIdentity(strSQL, htFieldsValues, conexion, out error);
-				strSQL = strSQL.Replace("\"Id_Ciudad\"," , "").Replace("@Id_Ciudad," , "");
-				return ExecuteNonQuery(strSQL, htFieldsValues, conexion, out error);
+				if (objeto.Id_Ciudad != null) return ExecuteNonQuery(strSQL, htFieldsValues, conexion, out error);
+				strSQL = strSQL.Replace("\"Id_Ciudad\"," , "").Replace("@Id_Ciudad," , "") + "Returning \"Id_Ciudad\"";
+				return ExecuteNonQueryIdentity(strSQL, htFieldsValues, conexion, out error);
 			}
 			catch( Exception e )
 			{
@@ -499,7 +501,8 @@ namespace WebFront
 				return -1;
 			}
 			Hashtable htFieldsValues = new Hashtable();
-			string strSQL = "Insert Into \"Ciudad\"(\"CodigoPais\", \"CodigoDepartamento\", \"CodigoCiudad\", \"NombreCiudad\", \"Usuario\", \"Estado\", \"CodigoPostal\") Values (@CodigoPais, @CodigoDepartamento, @CodigoCiudad, @NombreCiudad, @Usuario, @Estado, @CodigoPostal) ";
+			string strSQL = "Insert Into \"Ciudad\"(\"Id_Ciudad\", \"CodigoPais\", \"CodigoDepartamento\", \"CodigoCiudad\", \"NombreCiudad\", \"Usuario\", \"Estado\", \"CodigoPostal\") Values (@Id_Ciudad, @CodigoPais, @CodigoDepartamento, @CodigoCiudad, @NombreCiudad, @Usuario, @Estado, @CodigoPostal) ";
+			AddInsertParameter(htFieldsValues, Ciudad.Elemento.Id_Ciudad.ToString(), objeto.Id_Ciudad);
 			AddInsertParameter(htFieldsValues, Ciudad.Elemento.CodigoPais.ToString(), objeto.CodigoPais);
 			AddInsertParameter(htFieldsValues, Ciudad.Elemento.CodigoDepartamento.ToString(), objeto.CodigoDepartamento);
 			AddInsertParameter(htFieldsValues, Ciudad.Elemento.CodigoCiudad.ToString(), objeto.CodigoCiudad);
@@ -510,9 +513,9 @@ namespace WebFront
 
 			try
 			{
-				if (objeto.Id_Ciudad != null) return ExecuteNonQueryIdentity(strSQL, htFieldsValues, conexion, transaccion, out error);
-				strSQL = strSQL.Replace("\"Id_Ciudad\"," , "").Replace("@Id_Ciudad," , "");
-				return ExecuteNonQuery(strSQL, htFieldsValues, conexion, transaccion, out error);
+				if (objeto.Id_Ciudad != null) return ExecuteNonQuery(strSQL, htFieldsValues, conexion, transaccion, out error);
+				strSQL = strSQL.Replace("\"Id_Ciudad\"," , "").Replace("@Id_Ciudad," , "") + "Returning \"Id_Ciudad\"";
+				return ExecuteNonQueryIdentity(strSQL, htFieldsValues, conexion, transaccion, out error);
 			}
 			catch( Exception e )
 			{

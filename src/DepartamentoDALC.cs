@@ -40,6 +40,7 @@ namespace WebFront
 					dtDatos = GetDataTable(select, htParameters, paginaInicial, registrosPagina, conexion, out error);
 				else
 					dtDatos = GetDataTable(select, htParameters, paginaInicial, registrosPagina, conexion, transaccion, out error);
+				if (dtDatos == null) return null;
 				foreach (DataRow drRow in dtDatos.Rows)
 					list.Add(Departamento.getObject(drRow));
 				return list;
@@ -182,7 +183,7 @@ namespace WebFront
 					AddWhereParameter(htParameters, criterio, ref criteria);
 
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-					criteria = " And " + filtro.criterioAvanzado;
+					criteria = " And " + filtro.criterioAvanzado + criteria;
 				else
 					if (criteria != string.Empty)
 						criteria = " And " + criteria.Substring(4);
@@ -218,7 +219,7 @@ namespace WebFront
 					AddWhereParameter(htParameters, criterio, ref criteria);
 
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-					criteria = " And " + filtro.criterioAvanzado;
+					criteria = " And " + filtro.criterioAvanzado + criteria;
 				else
 					if (criteria != string.Empty)
 						criteria = " And " + criteria.Substring(4);
@@ -382,7 +383,8 @@ namespace WebFront
 			else
 			{
 				Hashtable htParameters = new Hashtable();
-				string sqlInsert = "Insert Into \"Departamento\"(\"CodigoPais\", \"CodigoDepartamento\", \"NombreDepartamento\", \"Usuario\", \"Estado\") Values (@CodigoPais, @CodigoDepartamento, @NombreDepartamento, @Usuario, @Estado) ";
+				string sqlInsert = "Insert Into \"Departamento\"(\"Id_Departamento\", \"CodigoPais\", \"CodigoDepartamento\", \"NombreDepartamento\", \"Usuario\", \"Estado\") Values (@Id_Departamento, @CodigoPais, @CodigoDepartamento, @NombreDepartamento, @Usuario, @Estado) ";
+				AddInsertParameter(htParameters, "Id_Departamento", objeto.Id_Departamento);
 				AddInsertParameter(htParameters, "CodigoPais", objeto.CodigoPais);
 				AddInsertParameter(htParameters, "CodigoDepartamento", objeto.CodigoDepartamento);
 				AddInsertParameter(htParameters, "NombreDepartamento", objeto.NombreDepartamento);
@@ -391,9 +393,9 @@ namespace WebFront
 				try
 				{
 					if (objeto.Id_Departamento != null)
-						return ExecuteNonQueryIdentity(sqlInsert,htParameters, conexion, out error);
-					sqlInsert = sqlInsert.Replace("\"Id_Departamento\",", "").Replace("@Id_Departamento,", "");
-					return ExecuteNonQuery(sqlInsert, htParameters, conexion, out error);
+						return ExecuteNonQuery(sqlInsert,htParameters, conexion, out error);
+					sqlInsert = sqlInsert.Replace("\"Id_Departamento\",", "").Replace("@Id_Departamento,", "") + "Returning \"Id_Departamento\"";
+					return ExecuteNonQueryIdentity(sqlInsert, htParameters, conexion, out error);
 				}
 				catch (Exception e)
 				{
@@ -413,7 +415,8 @@ namespace WebFront
 			else
 			{
 				Hashtable htParameters = new Hashtable();
-				string sqlInsert = "Insert Into \"Departamento\"(\"CodigoPais\", \"CodigoDepartamento\", \"NombreDepartamento\", \"Usuario\", \"Estado\") Values (@CodigoPais, @CodigoDepartamento, @NombreDepartamento, @Usuario, @Estado) ";
+				string sqlInsert = "Insert Into \"Departamento\"(\"Id_Departamento\", \"CodigoPais\", \"CodigoDepartamento\", \"NombreDepartamento\", \"Usuario\", \"Estado\") Values (@Id_Departamento, @CodigoPais, @CodigoDepartamento, @NombreDepartamento, @Usuario, @Estado) ";
+				AddInsertParameter(htParameters, "Id_Departamento", objeto.Id_Departamento);
 				AddInsertParameter(htParameters, "CodigoPais", objeto.CodigoPais);
 				AddInsertParameter(htParameters, "CodigoDepartamento", objeto.CodigoDepartamento);
 				AddInsertParameter(htParameters, "NombreDepartamento", objeto.NombreDepartamento);
@@ -422,9 +425,9 @@ namespace WebFront
 				try
 				{
 					if (objeto.Id_Departamento != null)
-						return ExecuteNonQueryIdentity(sqlInsert,htParameters, conexion, transaccion, out error);
-					sqlInsert = sqlInsert.Replace("\"Id_Departamento\",", "").Replace("@Id_Departamento,", "");
-					return ExecuteNonQuery(sqlInsert, htParameters, conexion, transaccion, out error);
+						return ExecuteNonQuery(sqlInsert,htParameters, conexion, transaccion, out error);
+					sqlInsert = sqlInsert.Replace("\"Id_Departamento\",", "").Replace("@Id_Departamento,", "") + "Returning \"Id_Departamento\"";
+					return ExecuteNonQueryIdentity(sqlInsert, htParameters, conexion, transaccion, out error);
 				}
 				catch (Exception e)
 				{

@@ -34,6 +34,7 @@ namespace WebFront
                 if(transaccion==null) tabla=GetDataTable(select,ht,paginaInicial,registrosPagina,conexion,out error);
                 else tabla=GetDataTable(select,ht,paginaInicial,registrosPagina,conexion,transaccion,out error);
 
+                if(tabla==null) return null;
                 foreach (DataRow  registro in tabla.Rows)
                 {
                     my_return.Add(DetalleFactura.getObject(registro));
@@ -147,7 +148,7 @@ namespace WebFront
             if (filtro != null)
             {
                 foreach(Criterio item in filtro.criterios) AddWhereParameter(ht,item,ref where);
-                if(!String.IsNullOrEmpty(filtro.criterioAvanzado)) where = " And "+filtro.criterioAvanzado;
+                if(!String.IsNullOrEmpty(filtro.criterioAvanzado)) where = " And "+filtro.criterioAvanzado+where;
                 else if(where != String.Empty) where = " And "+where.Substring(4);
             }
 
@@ -176,7 +177,7 @@ namespace WebFront
             if (filtro != null)
             {
                 foreach(Criterio item in filtro.criterios) AddWhereParameter(ht,item,ref where);
-                if(!String.IsNullOrEmpty(filtro.criterioAvanzado)) where = " And "+filtro.criterioAvanzado;
+                if(!String.IsNullOrEmpty(filtro.criterioAvanzado)) where = " And "+filtro.criterioAvanzado+where;
                 else if(where != String.Empty) where = " And "+where.Substring(4);
             }
 
@@ -355,8 +356,9 @@ namespace WebFront
             }
 
             Hashtable ht = new Hashtable();
-            string insert = "Insert Into \"DetalleFactura\"(\"CodigoEmpresa\", \"Sucursal\", \"Tipo\", \"Numero\", \"Conteo\", \"TipoSoporte\", \"NumeroSoporte\", \"ConteoSoporte\", \"CodigoFactura\", \"CodigoProducto\", \"DescripcionProducto\", \"CodigoUnidad\", \"ValorUnitario\", \"Cantidad\", \"ValorSubTotal\", \"PorcentajeIva\", \"ValorIva\", \"PorcentajeRetencion\", \"ValorRetencion\", \"ValorTotal\", \"ValorFinanciado\", \"Usuario\", \"Estado\", \"ValorDescuento\") Values (@CodigoEmpresa, @Sucursal, @Tipo, @Numero, @Conteo, @TipoSoporte, @NumeroSoporte, @ConteoSoporte, @CodigoFactura, @CodigoProducto, @DescripcionProducto, @CodigoUnidad, @ValorUnitario, @Cantidad, @ValorSubTotal, @PorcentajeIva, @ValorIva, @PorcentajeRetencion, @ValorRetencion, @ValorTotal, @ValorFinanciado, @Usuario, @Estado, @ValorDescuento) ";
+            string insert = "Insert Into \"DetalleFactura\"(\"Id_DetalleFactura\", \"CodigoEmpresa\", \"Sucursal\", \"Tipo\", \"Numero\", \"Conteo\", \"TipoSoporte\", \"NumeroSoporte\", \"ConteoSoporte\", \"CodigoFactura\", \"CodigoProducto\", \"DescripcionProducto\", \"CodigoUnidad\", \"ValorUnitario\", \"Cantidad\", \"ValorSubTotal\", \"PorcentajeIva\", \"ValorIva\", \"PorcentajeRetencion\", \"ValorRetencion\", \"ValorTotal\", \"ValorFinanciado\", \"Usuario\", \"Estado\", \"ValorDescuento\") Values (@Id_DetalleFactura, @CodigoEmpresa, @Sucursal, @Tipo, @Numero, @Conteo, @TipoSoporte, @NumeroSoporte, @ConteoSoporte, @CodigoFactura, @CodigoProducto, @DescripcionProducto, @CodigoUnidad, @ValorUnitario, @Cantidad, @ValorSubTotal, @PorcentajeIva, @ValorIva, @PorcentajeRetencion, @ValorRetencion, @ValorTotal, @ValorFinanciado, @Usuario, @Estado, @ValorDescuento) ";
 
+            AddInsertParameter(ht,"Id_DetalleFactura",objeto.Id_DetalleFactura);
             AddInsertParameter(ht,"CodigoEmpresa",objeto.CodigoEmpresa);
             AddInsertParameter(ht,"Sucursal",objeto.Sucursal);
             AddInsertParameter(ht,"Tipo",objeto.Tipo);
@@ -384,10 +386,10 @@ namespace WebFront
 
             try
             {
-                if(objeto.Id_DetalleFactura!=null) return ExecuteNonQueryIdentity(insert,ht,conexion,out error);
+                if(objeto.Id_DetalleFactura!=null) return ExecuteNonQuery(insert,ht,conexion,out error);
                 
-                insert = insert.Replace("\"Id_DetalleFactura\",","").Replace("@Id_DetalleFactura,","");
-                return ExecuteNonQuery(insert,ht,conexion,out error);
+                insert = insert.Replace("\"Id_DetalleFactura\",","").Replace("@Id_DetalleFactura,","") + "Returning \"Id_DetalleFactura\"";
+                return ExecuteNonQueryIdentity(insert,ht,conexion,out error);
             }
             catch (System.Exception e)
             {
@@ -405,8 +407,9 @@ namespace WebFront
             }
 
             Hashtable ht = new Hashtable();
-            string insert = "Insert Into \"DetalleFactura\"(\"CodigoEmpresa\", \"Sucursal\", \"Tipo\", \"Numero\", \"Conteo\", \"TipoSoporte\", \"NumeroSoporte\", \"ConteoSoporte\", \"CodigoFactura\", \"CodigoProducto\", \"DescripcionProducto\", \"CodigoUnidad\", \"ValorUnitario\", \"Cantidad\", \"ValorSubTotal\", \"PorcentajeIva\", \"ValorIva\", \"PorcentajeRetencion\", \"ValorRetencion\", \"ValorTotal\", \"ValorFinanciado\", \"Usuario\", \"Estado\", \"ValorDescuento\") Values (@CodigoEmpresa, @Sucursal, @Tipo, @Numero, @Conteo, @TipoSoporte, @NumeroSoporte, @ConteoSoporte, @CodigoFactura, @CodigoProducto, @DescripcionProducto, @CodigoUnidad, @ValorUnitario, @Cantidad, @ValorSubTotal, @PorcentajeIva, @ValorIva, @PorcentajeRetencion, @ValorRetencion, @ValorTotal, @ValorFinanciado, @Usuario, @Estado, @ValorDescuento) ";
+            string insert = "Insert Into \"DetalleFactura\"(\"Id_DetalleFactura\", \"CodigoEmpresa\", \"Sucursal\", \"Tipo\", \"Numero\", \"Conteo\", \"TipoSoporte\", \"NumeroSoporte\", \"ConteoSoporte\", \"CodigoFactura\", \"CodigoProducto\", \"DescripcionProducto\", \"CodigoUnidad\", \"ValorUnitario\", \"Cantidad\", \"ValorSubTotal\", \"PorcentajeIva\", \"ValorIva\", \"PorcentajeRetencion\", \"ValorRetencion\", \"ValorTotal\", \"ValorFinanciado\", \"Usuario\", \"Estado\", \"ValorDescuento\") Values (@Id_DetalleFactura, @CodigoEmpresa, @Sucursal, @Tipo, @Numero, @Conteo, @TipoSoporte, @NumeroSoporte, @ConteoSoporte, @CodigoFactura, @CodigoProducto, @DescripcionProducto, @CodigoUnidad, @ValorUnitario, @Cantidad, @ValorSubTotal, @PorcentajeIva, @ValorIva, @PorcentajeRetencion, @ValorRetencion, @ValorTotal, @ValorFinanciado, @Usuario, @Estado, @ValorDescuento) ";
 
+            AddInsertParameter(ht,"Id_DetalleFactura",objeto.Id_DetalleFactura);
             AddInsertParameter(ht,"CodigoEmpresa",objeto.CodigoEmpresa);
             AddInsertParameter(ht,"Sucursal",objeto.Sucursal);
             AddInsertParameter(ht,"Tipo",objeto.Tipo);
@@ -434,10 +437,10 @@ namespace WebFront
 
             try
             {
-                if(objeto.Id_DetalleFactura!=null) return ExecuteNonQueryIdentity(insert,ht,conexion,transaccion,out error);
+                if(objeto.Id_DetalleFactura!=null) return ExecuteNonQuery(insert,ht,conexion,transaccion,out error);
                 
-                insert = insert.Replace("\"Id_DetalleFactura\",","").Replace("@Id_DetalleFactura,","");
-                return ExecuteNonQuery(insert,ht,conexion,transaccion,out error);
+                insert = insert.Replace("\"Id_DetalleFactura\",","").Replace("@Id_DetalleFactura,","") + "Returning \"Id_DetalleFactura\"";
+                return ExecuteNonQueryIdentity(insert,ht,conexion,transaccion,out error);
             }
             catch (System.Exception e)
             {

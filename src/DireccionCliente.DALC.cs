@@ -63,6 +63,7 @@ namespace WebFront
 				else
 					dt = GetDataTable(strSql, parametros, paginaInicial, registrosPagina, conexion, transaccion, out error);
 
+				if (dt == null) return null;
 				// Rows are mapped in the order GetDataTable returns them, and each one goes
 				// through DireccionCliente.getObject.
 				foreach(DataRow fila in dt.Rows)
@@ -244,10 +245,9 @@ namespace WebFront
 				foreach(Criterio criterio in filtro.criterios)
 					AddWhereParameter(parametros, criterio, ref filtroWhere);
 				
-				// When criterioAvanzado is set, it alone replaces the criteria text. The criteria
-				// parameters still stay in parametros.
+				// When criterioAvanzado is set, the criteria text follows it, so both apply.
 				if(!string.IsNullOrEmpty(filtro.criterioAvanzado))
-					filtroWhere = " And " + filtro.criterioAvanzado;
+					filtroWhere = " And " + filtro.criterioAvanzado + filtroWhere;
 				else if (filtroWhere != string.Empty)
 					filtroWhere = " And " + filtroWhere.Substring(4); // Quitar el AND
 			}
@@ -293,7 +293,7 @@ namespace WebFront
 					AddWhereParameter(parametros, criterio, ref filtroWhere);
 				
 				if(!string.IsNullOrEmpty(filtro.criterioAvanzado))
-					filtroWhere = " And " + filtro.criterioAvanzado;
+					filtroWhere = " And " + filtro.criterioAvanzado + filtroWhere;
 				else if (filtroWhere != string.Empty)
 					filtroWhere = " And " + filtroWhere.Substring(4); // Quitar el AND
 			}
@@ -406,8 +406,8 @@ namespace WebFront
 					filtroWhere = " Where " + filtroWhere.Substring(4);	// para quitar el " and "
 			}
 			
-			// Only the Where part is checked here. The Set list is not.
-			if(string.IsNullOrEmpty(filtroWhere))
+			// Both the Set list and the Where part must hold something.
+			if(string.IsNullOrEmpty(strSql) || string.IsNullOrEmpty(filtroWhere))
 			{
 				error = "No se especificaron valores de actualizacion o filtro.";
 				return -1;
@@ -479,7 +479,7 @@ namespace WebFront
 					filtroWhere = " Where " + filtroWhere.Substring(4);	// para quitar el " and "
 			}
 			
-			if(string.IsNullOrEmpty(filtroWhere))
+			if(string.IsNullOrEmpty(strSql) || string.IsNullOrEmpty(filtroWhere))
 			{
 				error = "No se especificaron valores de actualizacion o filtro.";
 				return -1;
@@ -512,8 +512,9 @@ namespace WebFront
 		}
 		
 		/// <summary>
-		/// Inserts all thirteen columns whether or not their bSet flags are set, so every unset
-		/// property is stored as it currently holds. A null objeto returns -1 with a message.
+		/// Inserts all thirteen columns, and the Id when it has a value, whether or not their bSet
+		/// flags are set, so every unset property is stored as it currently holds. A null objeto
+		/// returns -1 with a message.
 		/// </summary>
 		public static long createS(DireccionCliente objeto,NpgsqlConnection conexion, out string error)
 		{
@@ -527,10 +528,11 @@ namespace WebFront
 			
 			// The column list and the Values list must stay in the same order. Each @name must
 			// also match a key added through AddInsertParameter below.
-			string strSql = "Insert Into \"DireccionCliente\"(\"CodigoTercero\", \"EsPrincipal\", \"EsEntrega\", \"CodigoPais\", \"CodigoDepto\", \"CodigoCiudad\", "
+			string strSql = "Insert Into \"DireccionCliente\"(\"Id_DireccionCliente\", \"CodigoTercero\", \"EsPrincipal\", \"EsEntrega\", \"CodigoPais\", \"CodigoDepto\", \"CodigoCiudad\", "
 				+ "\"CodigoBarrio\", \"CodigoZona\", \"Direccion\", \"Telefono\", \"Telefono2\", \"Usuario\", \"Estado\") "
-				+ "Values (@CodigoTercero, @EsPrincipal, @EsEntrega, @CodigoPais, @CodigoDepto, @CodigoCiudad, @CodigoBarrio, @CodigoZona, @Direccion, @Telefono, @Telefono2, @Usuario, @Estado) ";
+				+ "Values (@Id_DireccionCliente, @CodigoTercero, @EsPrincipal, @EsEntrega, @CodigoPais, @CodigoDepto, @CodigoCiudad, @CodigoBarrio, @CodigoZona, @Direccion, @Telefono, @Telefono2, @Usuario, @Estado) ";
 				
+			AddInsertParameter(parametros, "Id_DireccionCliente", objeto.Id_DireccionCliente);
 			AddInsertParameter(parametros, "CodigoTercero", objeto.CodigoTercero);
 			AddInsertParameter(parametros, "EsPrincipal", objeto.EsPrincipal);
 			AddInsertParameter(parametros, "EsEntrega", objeto.EsEntrega);
@@ -547,15 +549,15 @@ namespace WebFront
 
 			try
 			{
-				// An Id that has a value sends the insert through ExecuteNonQueryIdentity.
-				// Otherwise ExecuteNonQuery runs it, and its result is what comes back as the
-				// long.
+				// An Id that has a value is inserted as given, and ExecuteNonQuery's count comes
+				// back. Otherwise the Id column is dropped and ExecuteNonQueryIdentity returns
+				// the new Id.
 				if(objeto.Id_DireccionCliente.HasValue)
-					return ExecuteNonQueryIdentity(strSql, parametros, conexion, out error);
+					return ExecuteNonQuery(strSql, parametros, conexion, out error);
 				else
 				{
-					strSql = strSql.Replace("\"Id_DireccionCliente\",","").Replace("@Id_DireccionCliente,","");
-					return ExecuteNonQuery(strSql, parametros, conexion, out error);
+					strSql = strSql.Replace("\"Id_DireccionCliente\",","").Replace("@Id_DireccionCliente,","") + "Returning \"Id_DireccionCliente\"";
+					return ExecuteNonQueryIdentity(strSql, parametros, conexion, out error);
 				}
 			}
 			catch(Exception exc)
@@ -579,10 +581,11 @@ namespace WebFront
 			
 			Hashtable parametros = new Hashtable();
 			
-			string strSql = "Insert Into \"DireccionCliente\"(\"CodigoTercero\", \"EsPrincipal\", \"EsEntrega\", \"CodigoPais\", \"CodigoDepto\", \"CodigoCiudad\", "
+			string strSql = "Insert Into \"DireccionCliente\"(\"Id_DireccionCliente\", \"CodigoTercero\", \"EsPrincipal\", \"EsEntrega\", \"CodigoPais\", \"CodigoDepto\", \"CodigoCiudad\", "
 				+ "\"CodigoBarrio\", \"CodigoZona\", \"Direccion\", \"Telefono\", \"Telefono2\", \"Usuario\", \"Estado\") "
-				+ "Values (@CodigoTercero, @EsPrincipal, @EsEntrega, @CodigoPais, @CodigoDepto, @CodigoCiudad, @CodigoBarrio, @CodigoZona, @Direccion, @Telefono, @Telefono2, @Usuario, @Estado) ";
+				+ "Values (@Id_DireccionCliente, @CodigoTercero, @EsPrincipal, @EsEntrega, @CodigoPais, @CodigoDepto, @CodigoCiudad, @CodigoBarrio, @CodigoZona, @Direccion, @Telefono, @Telefono2, @Usuario, @Estado) ";
 				
+			AddInsertParameter(parametros, "Id_DireccionCliente", objeto.Id_DireccionCliente);
 			AddInsertParameter(parametros, "CodigoTercero", objeto.CodigoTercero);
 			AddInsertParameter(parametros, "EsPrincipal", objeto.EsPrincipal);
 			AddInsertParameter(parametros, "EsEntrega", objeto.EsEntrega);
@@ -600,11 +603,11 @@ namespace WebFront
 			try
 			{
 				if(objeto.Id_DireccionCliente.HasValue)
-					return ExecuteNonQueryIdentity(strSql, parametros, conexion, transaccion, out error);
+					return ExecuteNonQuery(strSql, parametros, conexion, transaccion, out error);
 				else
 				{
-					strSql = strSql.Replace("\"Id_DireccionCliente\",","").Replace("@Id_DireccionCliente,","");
-					return ExecuteNonQuery(strSql, parametros, conexion, transaccion, out error);
+					strSql = strSql.Replace("\"Id_DireccionCliente\",","").Replace("@Id_DireccionCliente,","") + "Returning \"Id_DireccionCliente\"";
+					return ExecuteNonQueryIdentity(strSql, parametros, conexion, transaccion, out error);
 				}
 			}
 			catch(Exception exc)

@@ -37,6 +37,7 @@ namespace WebFront
           tabla = BaseDALC.GetDataTable(sql, parametros, paginaInicial, registrosPagina, conexion, out error);
         else
           tabla = BaseDALC.GetDataTable(sql, parametros, paginaInicial, registrosPagina, conexion, transaccion, out error);
+        if (tabla == null) return null;
         foreach (DataRow fila in tabla.Rows)
           lst.Add(Empresa.getObject(fila));
         return lst;
@@ -343,7 +344,8 @@ namespace WebFront
         return -1;
       }
       Hashtable parametros = new Hashtable();
-      string sql = "Insert Into \"Empresa\"(\"CodigoEmpresa\", \"NombreEmpresa\", \"CodigoPadre\", \"Direccion\", \"NitEmpresa\", \"CodigoPerfilTributario\", \"CodigoTipoEmpresa\", \"RutaLogo\", \"UrlPagina\", \"Background\", \"Usuario\", \"Estado\") Values (@CodigoEmpresa, @NombreEmpresa, @CodigoPadre, @Direccion, @NitEmpresa, @CodigoPerfilTributario, @CodigoTipoEmpresa, @RutaLogo, @UrlPagina, @Background, @Usuario, @Estado) ";
+      string sql = "Insert Into \"Empresa\"(\"Id_Empresa\", \"CodigoEmpresa\", \"NombreEmpresa\", \"CodigoPadre\", \"Direccion\", \"NitEmpresa\", \"CodigoPerfilTributario\", \"CodigoTipoEmpresa\", \"RutaLogo\", \"UrlPagina\", \"Background\", \"Usuario\", \"Estado\") Values (@Id_Empresa, @CodigoEmpresa, @NombreEmpresa, @CodigoPadre, @Direccion, @NitEmpresa, @CodigoPerfilTributario, @CodigoTipoEmpresa, @RutaLogo, @UrlPagina, @Background, @Usuario, @Estado) ";
+      AddInsertParameter(parametros, "Id_Empresa", objeto.Id_Empresa);
       AddInsertParameter(parametros, "CodigoEmpresa", objeto.CodigoEmpresa);
       AddInsertParameter(parametros, "NombreEmpresa", objeto.NombreEmpresa);
       AddInsertParameter(parametros, "CodigoPadre", objeto.CodigoPadre);
@@ -359,11 +361,11 @@ namespace WebFront
       try
       {
         if (objeto.Id_Empresa.HasValue)
-          return BaseDALC.ExecuteNonQueryIdentity(sql, parametros, conexion, out error);
+          return BaseDALC.ExecuteNonQuery(sql, parametros, conexion, out error);
         else
         {
-          sql = sql.Replace("\"Id_Empresa\",", "").Replace("@Id_Empresa,", "");
-          return BaseDALC.ExecuteNonQuery(sql, parametros, conexion, out error);
+          sql = sql.Replace("\"Id_Empresa\",", "").Replace("@Id_Empresa,", "") + "Returning \"Id_Empresa\"";
+          return BaseDALC.ExecuteNonQueryIdentity(sql, parametros, conexion, out error);
         }
       }
       catch (Exception ex)
@@ -381,7 +383,8 @@ namespace WebFront
         return -1;
       }
       Hashtable parametros = new Hashtable();
-      string sql = "Insert Into \"Empresa\"(\"CodigoEmpresa\", \"NombreEmpresa\", \"CodigoPadre\", \"Direccion\", \"NitEmpresa\", \"CodigoPerfilTributario\", \"CodigoTipoEmpresa\", \"RutaLogo\", \"UrlPagina\", \"Background\", \"Usuario\", \"Estado\") Values (@CodigoEmpresa, @NombreEmpresa, @CodigoPadre, @Direccion, @NitEmpresa, @CodigoPerfilTributario, @CodigoTipoEmpresa, @RutaLogo, @UrlPagina, @Background, @Usuario, @Estado) ";
+      string sql = "Insert Into \"Empresa\"(\"Id_Empresa\", \"CodigoEmpresa\", \"NombreEmpresa\", \"CodigoPadre\", \"Direccion\", \"NitEmpresa\", \"CodigoPerfilTributario\", \"CodigoTipoEmpresa\", \"RutaLogo\", \"UrlPagina\", \"Background\", \"Usuario\", \"Estado\") Values (@Id_Empresa, @CodigoEmpresa, @NombreEmpresa, @CodigoPadre, @Direccion, @NitEmpresa, @CodigoPerfilTributario, @CodigoTipoEmpresa, @RutaLogo, @UrlPagina, @Background, @Usuario, @Estado) ";
+      AddInsertParameter(parametros, "Id_Empresa", objeto.Id_Empresa);
       AddInsertParameter(parametros, "CodigoEmpresa", objeto.CodigoEmpresa);
       AddInsertParameter(parametros, "NombreEmpresa", objeto.NombreEmpresa);
       AddInsertParameter(parametros, "CodigoPadre", objeto.CodigoPadre);
@@ -397,11 +400,11 @@ namespace WebFront
       try
       {
         if (objeto.Id_Empresa.HasValue)
-          return BaseDALC.ExecuteNonQueryIdentity(sql, parametros, conexion, transaccion, out error);
+          return BaseDALC.ExecuteNonQuery(sql, parametros, conexion, transaccion, out error);
         else
         {
-          sql = sql.Replace("\"Id_Empresa\",", "").Replace("@Id_Empresa,", "");
-          return BaseDALC.ExecuteNonQuery(sql, parametros, conexion, transaccion, out error);
+          sql = sql.Replace("\"Id_Empresa\",", "").Replace("@Id_Empresa,", "") + "Returning \"Id_Empresa\"";
+          return BaseDALC.ExecuteNonQueryIdentity(sql, parametros, conexion, transaccion, out error);
         }
       }
       catch (Exception ex)

@@ -57,6 +57,7 @@ criterios
                 dt = GetDataTable(sql, parametros, paginaInicial, registrosPagina, conexion, out error);
             else
                 dt = GetDataTable(sql, parametros, paginaInicial, registrosPagina, conexion, transaccion, out error);
+            if (dt == null) return null;
             foreach (DataRow dr in dt.Rows)
                 res.Add(EventoRadian.getObject(dr));
 
@@ -255,7 +256,7 @@ criterios
                 AddWhereParameter(parametros, criterio, ref criterios);
             
             if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-                criterios = " And " + filtro.criterioAvanzado;
+                criterios = " And " + filtro.criterioAvanzado + criterios;
             else if (criterios != string.Empty)
                 criterios = " And " + criterios.Substring(4);
         }
@@ -298,7 +299,7 @@ criterios
                 AddWhereParameter(parametros, criterio, ref criterios);
             
             if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-                criterios = " And " + filtro.criterioAvanzado;
+                criterios = " And " + filtro.criterioAvanzado + criterios;
             else if (criterios != string.Empty)
                 criterios = " And " + criterios.Substring(4);
         }
@@ -411,7 +412,7 @@ criterios
                 criterios = " Where " + criterios.Substring(4);
         }
 
-        if (string.IsNullOrEmpty(criterios))
+        if (string.IsNullOrEmpty(actualizaciones) || string.IsNullOrEmpty(criterios))
         {
             error = "No se especificaron valores de actualizacion o filtro.";
             return -1;
@@ -461,7 +462,7 @@ criterios
                 criterios = " Where " + criterios.Substring(4);
         }
 
-        if (string.IsNullOrEmpty(criterios))
+        if (string.IsNullOrEmpty(actualizaciones) || string.IsNullOrEmpty(criterios))
         {
             error = "No se especificaron valores de actualizacion o filtro.";
             return -1;
@@ -484,7 +485,7 @@ criterios
     /// <param name="_objeto">Objeto tipo EventoRadian que desea *insertar*.</param>
     /// <param name="conexion">Conexión a la base de datos.</param>
     /// <param name="error">Error que produjo el método.</param>
-    /// <returns>El número de registros afectados.</returns>
+    /// <returns>El id generado, o el número de registros afectados si el objeto trae su id.</returns>
     public long create(IEntity _objeto, NpgsqlConnection conexion, out string error) {
         return createS((EventoRadian)_objeto, conexion, out error);
     }
@@ -495,7 +496,7 @@ criterios
     /// <param name="conexion">Conexión a la base de datos.</param>
     /// <param name="transaccion">Transacción SQL.</param>
     /// <param name="error">Error que produjo el método.</param>
-    /// <returns>El número de registros afectados.</returns>
+    /// <returns>El id generado, o el número de registros afectados si el objeto trae su id.</returns>
     public long create(IEntity _objeto, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error) {
         return createS((EventoRadian)_objeto, conexion, transaccion, out error);
     }
@@ -506,7 +507,7 @@ criterios
     /// <param name="objeto">Objeto tipo EventoRadian que desea *insertar*.</param>
     /// <param name="conexion">Conexión a la base de datos.</param>
     /// <param name="error">Error que produjo el método.</param>
-    /// <returns>El número de registros afectados.</returns>
+    /// <returns>El id generado, o el número de registros afectados si el objeto trae su id.</returns>
     public static long createS(EventoRadian objeto, NpgsqlConnection conexion, out string error)
     {
         if (objeto == null)
@@ -516,9 +517,10 @@ criterios
         }
 
         Hashtable parametros = new Hashtable();
-        string sql = "Insert Into \"EventoRadian\"(\"CodigoEmpresa\", \"CodigoEventoRadian\", \"NombreEventoRadian\", \"Usuario\", \"Estado\") "
-    + "Values (@CodigoEmpresa, @CodigoEventoRadian, @NombreEventoRadian, @Usuario, @Estado) " 
+        string sql = "Insert Into \"EventoRadian\"(\"Id_EventoRadian\", \"CodigoEmpresa\", \"CodigoEventoRadian\", \"NombreEventoRadian\", \"Usuario\", \"Estado\") "
+    + "Values (@Id_EventoRadian, @CodigoEmpresa, @CodigoEventoRadian, @NombreEventoRadian, @Usuario, @Estado) " 
 ;
+AddInsertParameter( parametros, "Id_EventoRadian", objeto.Id_EventoRadian); 
 AddInsertParameter( parametros, "CodigoEmpresa", objeto.CodigoEmpresa); 
 AddInsertParameter( parametros, "CodigoEventoRadian", objeto.CodigoEventoRadian); 
 AddInsertParameter( parametros, "NombreEventoRadian", objeto.NombreEventoRadian); 
@@ -528,11 +530,11 @@ AddInsertParameter( parametros, "Estado", objeto.Estado);
         try
         {
             if (objeto.Id_EventoRadian != null)
-                return ExecuteNonQueryIdentity(sql, parametros, conexion, out error);
+                return ExecuteNonQuery(sql, parametros, conexion, out error);
             else
             {
-                sql = sql.Replace("\"Id_EventoRadian\",", "").Replace("@Id_EventoRadian,", "");
-                return ExecuteNonQuery(sql, parametros, conexion, out error);
+                sql = sql.Replace("\"Id_EventoRadian\",", "").Replace("@Id_EventoRadian,", "") + "Returning \"Id_EventoRadian\"";
+                return ExecuteNonQueryIdentity(sql, parametros, conexion, out error);
             }
         }
         catch (Exception ex)
@@ -549,7 +551,7 @@ AddInsertParameter( parametros, "Estado", objeto.Estado);
     /// <param name="conexion">Conexión a la base de datos.</param>
     /// <param name="transaccion">Transacción SQL.</param>
     /// <param name="error">Error que produjo el método.</param>
-    /// <returns>El número de registros afectados.</returns>
+    /// <returns>El id generado, o el número de registros afectados si el objeto trae su id.</returns>
     public static long createS(EventoRadian objeto, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
     {
         if (objeto == null)
@@ -559,9 +561,10 @@ AddInsertParameter( parametros, "Estado", objeto.Estado);
         }
 
         Hashtable parametros = new Hashtable();
-        string sql = "Insert Into \"EventoRadian\"(\"CodigoEmpresa\", \"CodigoEventoRadian\", \"NombreEventoRadian\", \"Usuario\", \"Estado\") "
-    + "Values (@CodigoEmpresa, @CodigoEventoRadian, @NombreEventoRadian, @Usuario, @Estado) " 
+        string sql = "Insert Into \"EventoRadian\"(\"Id_EventoRadian\", \"CodigoEmpresa\", \"CodigoEventoRadian\", \"NombreEventoRadian\", \"Usuario\", \"Estado\") "
+    + "Values (@Id_EventoRadian, @CodigoEmpresa, @CodigoEventoRadian, @NombreEventoRadian, @Usuario, @Estado) " 
 ;
+AddInsertParameter( parametros, "Id_EventoRadian", objeto.Id_EventoRadian); 
 AddInsertParameter( parametros, "CodigoEmpresa", objeto.CodigoEmpresa); 
 AddInsertParameter( parametros, "CodigoEventoRadian", objeto.CodigoEventoRadian); 
 AddInsertParameter( parametros, "NombreEventoRadian", objeto.NombreEventoRadian); 
@@ -571,11 +574,11 @@ AddInsertParameter( parametros, "Estado", objeto.Estado);
         try
         {
             if (objeto.Id_EventoRadian != null)
-                return ExecuteNonQueryIdentity(sql, parametros, conexion, transaccion, out error);
+                return ExecuteNonQuery(sql, parametros, conexion, transaccion, out error);
             else
             {
-                sql = sql.Replace("\"Id_EventoRadian\",", "").Replace("@Id_EventoRadian,", "");
-                return ExecuteNonQuery(sql, parametros, conexion, transaccion, out error);
+                sql = sql.Replace("\"Id_EventoRadian\",", "").Replace("@Id_EventoRadian,", "") + "Returning \"Id_EventoRadian\"";
+                return ExecuteNonQueryIdentity(sql, parametros, conexion, transaccion, out error);
             }
         }
         catch (Exception ex)

@@ -53,6 +53,7 @@ public class FacturaCustomDALC : BaseDALC
             error = string.Empty;
             List<Factura> res = new List<Factura>();
             DataTable dt = BaseDALC.GetDataTable(sql, parametros, paginaInicial, registrosPagina, conexion, out error);
+            if (dt == null) return null;
             foreach (DataRow dr in dt.Rows)
                 res.Add(Factura.getObject(dr));
 
@@ -135,7 +136,7 @@ public class FacturaCustomDALC : BaseDALC
                 criterios = " Where " + criterios.Substring(4);
         }
 
-        if (string.IsNullOrEmpty(criterios))
+        if (string.IsNullOrEmpty(actualizaciones) || string.IsNullOrEmpty(criterios))
         {
             error = "No se especificaron valores de actualizacion o filtro.";
             return -1;

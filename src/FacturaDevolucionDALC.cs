@@ -82,6 +82,7 @@ namespace WebFront
 				else 
 					dt = GetDataTable(sSql, hParametros, paginaInicial, registrosPagina, conexion,transaccion, out error);
 
+                if (dt == null) return null;
                 foreach (DataRow reg in dt.Rows)
 					lstRetorno.Add(FacturaDevolucion.getObject(reg));
 				
@@ -458,7 +459,7 @@ namespace WebFront
 				else if (filtroSQL != String.Empty)
 				    filtroSQL = " Where " + filtroSQL.Substring(4);
 			}
-			if (String.IsNullOrEmpty(filtroSQL))
+			if (String.IsNullOrEmpty(parametrosModificacion) || String.IsNullOrEmpty(filtroSQL))
 			{
 			    error = "No se especificaron valores de actualizacion o filtro.";
 				return -1;
@@ -542,7 +543,7 @@ namespace WebFront
 				else if (filtroSQL != String.Empty)
 				    filtroSQL = " Where " + filtroSQL.Substring(4);
 			}
-			if (String.IsNullOrEmpty(filtroSQL))
+			if (String.IsNullOrEmpty(parametrosModificacion) || String.IsNullOrEmpty(filtroSQL))
 			{
 			    error = "No se especificaron valores de actualizacion o filtro.";
 				return -1;
@@ -595,7 +596,8 @@ namespace WebFront
 
 		    Hashtable hParametros = new Hashtable();
 			//Si cambia el insert, cambia el constructor.
-			String sSql = "Insert Into \"FacturaDevolucion\"(\"CodigoEmpresa\", \"Sucursal\", \"Tipo\", \"Numero\", \"CodigoDevolucion\", \"Tipofactura\", \"Numerofactura\", \"CUFEFactura\", \"TipoRespaldo\", \"NumeroRespaldo\", \"Usuario\", \"Estado\") Values (@CodigoEmpresa, @Sucursal, @Tipo, @Numero, @CodigoDevolucion, @Tipofactura, @Numerofactura, @CUFEFactura, @TipoRespaldo, @NumeroRespaldo, @Usuario, @Estado) ";
+			String sSql = "Insert Into \"FacturaDevolucion\"(\"Id_FacturaDevolucion\", \"CodigoEmpresa\", \"Sucursal\", \"Tipo\", \"Numero\", \"CodigoDevolucion\", \"Tipofactura\", \"Numerofactura\", \"CUFEFactura\", \"TipoRespaldo\", \"NumeroRespaldo\", \"Usuario\", \"Estado\") Values (@Id_FacturaDevolucion, @CodigoEmpresa, @Sucursal, @Tipo, @Numero, @CodigoDevolucion, @Tipofactura, @Numerofactura, @CUFEFactura, @TipoRespaldo, @NumeroRespaldo, @Usuario, @Estado) ";
+			BaseDALC.AddInsertParameter(hParametros, "Id_FacturaDevolucion", objeto.Id_FacturaDevolucion);
 			BaseDALC.AddInsertParameter(hParametros, "CodigoEmpresa", objeto.CodigoEmpresa);
 			BaseDALC.AddInsertParameter(hParametros, "Sucursal", objeto.Sucursal);
 			BaseDALC.AddInsertParameter(hParametros, "Tipo", objeto.Tipo);
@@ -612,11 +614,11 @@ namespace WebFront
 			try
 			{
 			    if (objeto.Id_FacturaDevolucion.HasValue)
-				    return BaseDALC.ExecuteNonQueryIdentity(sSql, hParametros, conexion, out error);
+				    return BaseDALC.ExecuteNonQuery(sSql, hParametros, conexion, out error);
 			    else
 				{
-					sSql = sSql.Replace("\"Id_FacturaDevolucion\",", "").Replace("@Id_FacturaDevolucion,", "");
-				    return BaseDALC.ExecuteNonQuery(sSql, hParametros, conexion, out error);
+					sSql = sSql.Replace("\"Id_FacturaDevolucion\",", "").Replace("@Id_FacturaDevolucion,", "") + "Returning \"Id_FacturaDevolucion\"";
+				    return BaseDALC.ExecuteNonQueryIdentity(sSql, hParametros, conexion, out error);
 			    }
 			}
 			catch (Exception e)
@@ -635,7 +637,8 @@ namespace WebFront
 
 		    Hashtable hParametros = new Hashtable();
 			//Si cambia el insert, cambia el constructor.
-			String sSql = "Insert Into \"FacturaDevolucion\"(\"CodigoEmpresa\", \"Sucursal\", \"Tipo\", \"Numero\", \"CodigoDevolucion\", \"Tipofactura\", \"Numerofactura\", \"CUFEFactura\", \"TipoRespaldo\", \"NumeroRespaldo\", \"Usuario\", \"Estado\") Values (@CodigoEmpresa, @Sucursal, @Tipo, @Numero, @CodigoDevolucion, @Tipofactura, @Numerofactura, @CUFEFactura, @TipoRespaldo, @NumeroRespaldo, @Usuario, @Estado) ";
+			String sSql = "Insert Into \"FacturaDevolucion\"(\"Id_FacturaDevolucion\", \"CodigoEmpresa\", \"Sucursal\", \"Tipo\", \"Numero\", \"CodigoDevolucion\", \"Tipofactura\", \"Numerofactura\", \"CUFEFactura\", \"TipoRespaldo\", \"NumeroRespaldo\", \"Usuario\", \"Estado\") Values (@Id_FacturaDevolucion, @CodigoEmpresa, @Sucursal, @Tipo, @Numero, @CodigoDevolucion, @Tipofactura, @Numerofactura, @CUFEFactura, @TipoRespaldo, @NumeroRespaldo, @Usuario, @Estado) ";
+			BaseDALC.AddInsertParameter(hParametros, "Id_FacturaDevolucion", objeto.Id_FacturaDevolucion);
 			BaseDALC.AddInsertParameter(hParametros, "CodigoEmpresa", objeto.CodigoEmpresa);
 			BaseDALC.AddInsertParameter(hParametros, "Sucursal", objeto.Sucursal);
 			BaseDALC.AddInsertParameter(hParametros, "Tipo", objeto.Tipo);
@@ -652,11 +655,11 @@ namespace WebFront
 			try
 			{
 			    if (objeto.Id_FacturaDevolucion.HasValue)
-				    return BaseDALC.ExecuteNonQueryIdentity(sSql, hParametros, conexion, transaccion, out error);
+				    return BaseDALC.ExecuteNonQuery(sSql, hParametros, conexion, transaccion, out error);
 			    else
 				{
-					sSql = sSql.Replace("\"Id_FacturaDevolucion\",", "").Replace("@Id_FacturaDevolucion,", "");
-				    return BaseDALC.ExecuteNonQuery(sSql, hParametros, conexion, transaccion, out error);
+					sSql = sSql.Replace("\"Id_FacturaDevolucion\",", "").Replace("@Id_FacturaDevolucion,", "") + "Returning \"Id_FacturaDevolucion\"";
+				    return BaseDALC.ExecuteNonQueryIdentity(sSql, hParametros, conexion, transaccion, out error);
 			    }
 			}
 			catch (Exception e)

@@ -52,6 +52,7 @@ namespace WebFront
 				else
 					dtbResultado = GetDataTable(sSQL, htParameters, paginaInicial, registrosPagina, conexion, transaccion, out error);
 
+				if (dtbResultado == null) return null;
 				foreach (DataRow dr in dtbResultado.Rows)
 					lista.Add(FacturaElectronica.getObject(dr));
 				
@@ -211,7 +212,7 @@ namespace WebFront
 
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
                     {
-                            sWhere = " And " + filtro.criterioAvanzado;
+                            sWhere = " And " + filtro.criterioAvanzado + sWhere;
                     }
 				else if (sWhere != string.Empty)
                     {
@@ -251,7 +252,7 @@ namespace WebFront
 
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
                     {
-                            sWhere = " And " + filtro.criterioAvanzado;
+                            sWhere = " And " + filtro.criterioAvanzado + sWhere;
                     }
 				else if (sWhere != string.Empty)
                     {
@@ -480,9 +481,10 @@ namespace WebFront
 			}
 
 			Hashtable htParameters = new Hashtable();
-			string sSentence = "Insert Into \"FacturaElectronica\"(\"CodigoEmpresa\", \"Sucursal\", \"Tipo\", \"Numero\", \"CodigoTercero\", \"FechaFactura\", \"TipoSoporte\", \"NumeroSoporte\", \"CUFE\", \"Descripcion\", \"Respuesta\", \"Mensaje\", \"FechaEnvio\", \"Intentos\", \"Usuario\", \"Estado\", \"Clase\") "+ 
-			"Values (@CodigoEmpresa, @Sucursal, @Tipo, @Numero, @CodigoTercero, @FechaFactura, @TipoSoporte, @NumeroSoporte, @CUFE, @Descripcion, @Respuesta, @Mensaje, @FechaEnvio, @Intentos, @Usuario, @Estado, @Clase) ";
+			string sSentence = "Insert Into \"FacturaElectronica\"(\"Id_FacturaElectronica\", \"CodigoEmpresa\", \"Sucursal\", \"Tipo\", \"Numero\", \"CodigoTercero\", \"FechaFactura\", \"TipoSoporte\", \"NumeroSoporte\", \"CUFE\", \"Descripcion\", \"Respuesta\", \"Mensaje\", \"FechaEnvio\", \"Intentos\", \"Usuario\", \"Estado\", \"Clase\") "+ 
+			"Values (@Id_FacturaElectronica, @CodigoEmpresa, @Sucursal, @Tipo, @Numero, @CodigoTercero, @FechaFactura, @TipoSoporte, @NumeroSoporte, @CUFE, @Descripcion, @Respuesta, @Mensaje, @FechaEnvio, @Intentos, @Usuario, @Estado, @Clase) ";
 			
+            BaseDALC.AddInsertParameter(htParameters, "Id_FacturaElectronica", objeto.Id_FacturaElectronica);
             BaseDALC.AddInsertParameter(htParameters, "CodigoEmpresa", objeto.CodigoEmpresa);
             BaseDALC.AddInsertParameter(htParameters, "Sucursal", objeto.Sucursal);
             BaseDALC.AddInsertParameter(htParameters, "Tipo", objeto.Tipo);
@@ -504,11 +506,11 @@ namespace WebFront
 			try
 			{
 				if(objeto.Id_FacturaElectronica.HasValue)
-				return ExecuteNonQueryIdentity(sSentence, htParameters, conexion, out error);
+				return ExecuteNonQuery(sSentence, htParameters, conexion, out error);
 				else
 				{
-					sSentence = sSentence.Replace("\"Id_FacturaElectronica\",", "").Replace("@Id_FacturaElectronica,", "");
-					return ExecuteNonQuery(sSentence, htParameters, conexion, out error);
+					sSentence = sSentence.Replace("\"Id_FacturaElectronica\",", "").Replace("@Id_FacturaElectronica,", "") + "Returning \"Id_FacturaElectronica\"";
+					return ExecuteNonQueryIdentity(sSentence, htParameters, conexion, out error);
 				}
 			}
 			catch (Exception ex)
@@ -527,9 +529,10 @@ namespace WebFront
 			}
 
 			Hashtable htParameters = new Hashtable();
-			string sSentence = "Insert Into \"FacturaElectronica\"(\"CodigoEmpresa\", \"Sucursal\", \"Tipo\", \"Numero\", \"CodigoTercero\", \"FechaFactura\", \"TipoSoporte\", \"NumeroSoporte\", \"CUFE\", \"Descripcion\", \"Respuesta\", \"Mensaje\", \"FechaEnvio\", \"Intentos\", \"Usuario\", \"Estado\", \"Clase\") "+ 
-			"Values (@CodigoEmpresa, @Sucursal, @Tipo, @Numero, @CodigoTercero, @FechaFactura, @TipoSoporte, @NumeroSoporte, @CUFE, @Descripcion, @Respuesta, @Mensaje, @FechaEnvio, @Intentos, @Usuario, @Estado, @Clase) ";
+			string sSentence = "Insert Into \"FacturaElectronica\"(\"Id_FacturaElectronica\", \"CodigoEmpresa\", \"Sucursal\", \"Tipo\", \"Numero\", \"CodigoTercero\", \"FechaFactura\", \"TipoSoporte\", \"NumeroSoporte\", \"CUFE\", \"Descripcion\", \"Respuesta\", \"Mensaje\", \"FechaEnvio\", \"Intentos\", \"Usuario\", \"Estado\", \"Clase\") "+ 
+			"Values (@Id_FacturaElectronica, @CodigoEmpresa, @Sucursal, @Tipo, @Numero, @CodigoTercero, @FechaFactura, @TipoSoporte, @NumeroSoporte, @CUFE, @Descripcion, @Respuesta, @Mensaje, @FechaEnvio, @Intentos, @Usuario, @Estado, @Clase) ";
 			
+            BaseDALC.AddInsertParameter(htParameters, "Id_FacturaElectronica", objeto.Id_FacturaElectronica);
             BaseDALC.AddInsertParameter(htParameters, "CodigoEmpresa", objeto.CodigoEmpresa);
             BaseDALC.AddInsertParameter(htParameters, "Sucursal", objeto.Sucursal);
             BaseDALC.AddInsertParameter(htParameters, "Tipo", objeto.Tipo);
@@ -551,11 +554,11 @@ namespace WebFront
 			try
 			{
 				if(objeto.Id_FacturaElectronica.HasValue)
-				return ExecuteNonQueryIdentity(sSentence, htParameters, conexion, transaccion, out error);
+				return ExecuteNonQuery(sSentence, htParameters, conexion, transaccion, out error);
 				else
 				{
-					sSentence = sSentence.Replace("\"Id_FacturaElectronica\",", "").Replace("@Id_FacturaElectronica,", "");
-					return ExecuteNonQuery(sSentence, htParameters, conexion, transaccion, out error);
+					sSentence = sSentence.Replace("\"Id_FacturaElectronica\",", "").Replace("@Id_FacturaElectronica,", "") + "Returning \"Id_FacturaElectronica\"";
+					return ExecuteNonQueryIdentity(sSentence, htParameters, conexion, transaccion, out error);
 				}
 			}
 			catch (Exception ex)

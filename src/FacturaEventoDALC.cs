@@ -40,6 +40,7 @@ namespace WebFront
                 else
                     objDataTable = GetDataTable(strComandoSQLQ, arrPA, paginaInicial, registrosPagina, conexion, transaccion, out error);
 
+                if (objDataTable == null) return null;
                 foreach (DataRow objDataRow in objDataTable.Rows)
                     listaRetorno.Add(FacturaEvento.getObject(objDataRow));
 
@@ -422,8 +423,9 @@ namespace WebFront
 
             Hashtable arrPA = new Hashtable();
 
-            String strComandoSQL = "Insert Into \"FacturaEvento\"(\"CodigoEmpresa\", \"Documento\", \"CodigoTercero\", \"NombreTercero\", \"EsCredito\", \"EsNota\", \"Fecha\", \"FechaFactura\", \"FechaAcuse\", \"CodigoEvento\", \"CUFE\", \"Ruta\", \"CUDE\", \"QR\", \"Correo\", \"Respuesta\", \"Intentos\", \"Usuario\", \"Estado\", \"ClaseDocumento\") Values (@CodigoEmpresa, @Documento, @CodigoTercero, @NombreTercero, @EsCredito, @EsNota, @Fecha, @FechaFactura, @FechaAcuse, @CodigoEvento, @CUFE, @Ruta, @CUDE, @QR, @Correo, @Respuesta, @Intentos, @Usuario, @Estado, @ClaseDocumento) ";
+            String strComandoSQL = "Insert Into \"FacturaEvento\"(\"Id_FacturaEvento\", \"CodigoEmpresa\", \"Documento\", \"CodigoTercero\", \"NombreTercero\", \"EsCredito\", \"EsNota\", \"Fecha\", \"FechaFactura\", \"FechaAcuse\", \"CodigoEvento\", \"CUFE\", \"Ruta\", \"CUDE\", \"QR\", \"Correo\", \"Respuesta\", \"Intentos\", \"Usuario\", \"Estado\", \"ClaseDocumento\") Values (@Id_FacturaEvento, @CodigoEmpresa, @Documento, @CodigoTercero, @NombreTercero, @EsCredito, @EsNota, @Fecha, @FechaFactura, @FechaAcuse, @CodigoEvento, @CUFE, @Ruta, @CUDE, @QR, @Correo, @Respuesta, @Intentos, @Usuario, @Estado, @ClaseDocumento) ";
 
+            AddInsertParameter(arrPA, "Id_FacturaEvento", objeto.Id_FacturaEvento);
             AddInsertParameter(arrPA, "CodigoEmpresa", objeto.CodigoEmpresa);
             AddInsertParameter(arrPA, "Documento", objeto.Documento);
             AddInsertParameter(arrPA, "CodigoTercero", objeto.CodigoTercero);
@@ -448,10 +450,10 @@ namespace WebFront
             try
             {
                 if (objeto.Id_FacturaEvento.HasValue)
-                    return ExecuteNonQueryIdentity(strComandoSQL, arrPA, conexion, out error);
+                    return ExecuteNonQuery(strComandoSQL, arrPA, conexion, out error);
 
-                strComandoSQL = strComandoSQL.Replace("\"Id_FacturaEvento\",", "").Replace("@Id_FacturaEvento,", "");
-                return ExecuteNonQuery(strComandoSQL, arrPA, conexion, out error);
+                strComandoSQL = strComandoSQL.Replace("\"Id_FacturaEvento\",", "").Replace("@Id_FacturaEvento,", "") + "Returning \"Id_FacturaEvento\"";
+                return ExecuteNonQueryIdentity(strComandoSQL, arrPA, conexion, out error);
             }
             catch (Exception ex)
             {
@@ -470,8 +472,9 @@ namespace WebFront
 
             Hashtable arrPA = new Hashtable();
 
-            String strComandoSQL = "Insert Into \"FacturaEvento\"(\"CodigoEmpresa\", \"Documento\", \"CodigoTercero\", \"NombreTercero\", \"EsCredito\", \"EsNota\", \"Fecha\", \"FechaFactura\", \"FechaAcuse\", \"CodigoEvento\", \"CUFE\", \"Ruta\", \"CUDE\", \"QR\", \"Correo\", \"Respuesta\", \"Intentos\", \"Usuario\", \"Estado\", \"ClaseDocumento\") Values (@CodigoEmpresa, @Documento, @CodigoTercero, @NombreTercero, @EsCredito, @EsNota, @Fecha, @FechaFactura, @FechaAcuse, @CodigoEvento, @CUFE, @Ruta, @CUDE, @QR, @Correo, @Respuesta, @Intentos, @Usuario, @Estado, @ClaseDocumento) ";
+            String strComandoSQL = "Insert Into \"FacturaEvento\"(\"Id_FacturaEvento\", \"CodigoEmpresa\", \"Documento\", \"CodigoTercero\", \"NombreTercero\", \"EsCredito\", \"EsNota\", \"Fecha\", \"FechaFactura\", \"FechaAcuse\", \"CodigoEvento\", \"CUFE\", \"Ruta\", \"CUDE\", \"QR\", \"Correo\", \"Respuesta\", \"Intentos\", \"Usuario\", \"Estado\", \"ClaseDocumento\") Values (@Id_FacturaEvento, @CodigoEmpresa, @Documento, @CodigoTercero, @NombreTercero, @EsCredito, @EsNota, @Fecha, @FechaFactura, @FechaAcuse, @CodigoEvento, @CUFE, @Ruta, @CUDE, @QR, @Correo, @Respuesta, @Intentos, @Usuario, @Estado, @ClaseDocumento) ";
 
+            AddInsertParameter(arrPA, "Id_FacturaEvento", objeto.Id_FacturaEvento);
             AddInsertParameter(arrPA, "CodigoEmpresa", objeto.CodigoEmpresa);
             AddInsertParameter(arrPA, "Documento", objeto.Documento);
             AddInsertParameter(arrPA, "CodigoTercero", objeto.CodigoTercero);
@@ -496,10 +499,10 @@ namespace WebFront
             try
             {
                 if (objeto.Id_FacturaEvento.HasValue)
-                    return ExecuteNonQueryIdentity(strComandoSQL, arrPA, conexion, transaccion, out error);
+                    return ExecuteNonQuery(strComandoSQL, arrPA, conexion, transaccion, out error);
 
-                strComandoSQL = strComandoSQL.Replace("\"Id_FacturaEvento\",", "").Replace("@Id_FacturaEvento,", "");
-                return ExecuteNonQuery(strComandoSQL, arrPA, conexion, transaccion, out error);
+                strComandoSQL = strComandoSQL.Replace("\"Id_FacturaEvento\",", "").Replace("@Id_FacturaEvento,", "") + "Returning \"Id_FacturaEvento\"";
+                return ExecuteNonQueryIdentity(strComandoSQL, arrPA, conexion, transaccion, out error);
             }
             catch (Exception ex)
             {

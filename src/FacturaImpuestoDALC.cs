@@ -63,6 +63,7 @@ namespace WebFront
 					dt = GetDataTable(sSql, htblParams, paginaInicial, registrosPagina, conexion, out error);
 				else
 					dt = GetDataTable(sSql, htblParams, paginaInicial, registrosPagina, conexion, transaccion, out error);
+				if (dt == null) return null;
 				foreach (DataRow oDataRow in dt.Rows)
 					olst.Add(FacturaImpuesto.getObject(oDataRow));
 				return olst;
@@ -226,7 +227,7 @@ namespace WebFront
 				foreach (Criterio criterio in filtro.criterios)
 					AddWhereParameter(htblParams, criterio, ref sWhere);
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-					sWhere = " And " + filtro.criterioAvanzado;
+					sWhere = " And " + filtro.criterioAvanzado + sWhere;
 				else if (sWhere != string.Empty)
 					sWhere = " And " + sWhere.Substring(4);
 			}
@@ -256,7 +257,7 @@ namespace WebFront
 				foreach (Criterio criterio in filtro.criterios)
 					AddWhereParameter(htblParams, criterio, ref sWhere);
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-					sWhere = " And " + filtro.criterioAvanzado;
+					sWhere = " And " + filtro.criterioAvanzado + sWhere;
 				else if (sWhere != string.Empty)
 					sWhere = " And " + sWhere.Substring(4);
 			}
@@ -433,8 +434,9 @@ namespace WebFront
 			Hashtable htblParams = new Hashtable();
 
 			string sSql =
-				"Insert Into \"FacturaImpuesto\"(\"CodigoEmpresa\", \"Sucursal\", \"TipoFactura\", \"NumeroFactura\", \"CodigoFactura\", \"ClaseImpuesto\", \"ValorBase\", \"Porcentaje\", \"ValorImpuesto\", \"Usuario\", \"Estado\", \"CodigoImpuesto\") Values (@CodigoEmpresa, @Sucursal, @TipoFactura, @NumeroFactura, @CodigoFactura, @ClaseImpuesto, @ValorBase, @Porcentaje, @ValorImpuesto, @Usuario, @Estado, @CodigoImpuesto) ";
+				"Insert Into \"FacturaImpuesto\"(\"Id_FacturaImpuesto\", \"CodigoEmpresa\", \"Sucursal\", \"TipoFactura\", \"NumeroFactura\", \"CodigoFactura\", \"ClaseImpuesto\", \"ValorBase\", \"Porcentaje\", \"ValorImpuesto\", \"Usuario\", \"Estado\", \"CodigoImpuesto\") Values (@Id_FacturaImpuesto, @CodigoEmpresa, @Sucursal, @TipoFactura, @NumeroFactura, @CodigoFactura, @ClaseImpuesto, @ValorBase, @Porcentaje, @ValorImpuesto, @Usuario, @Estado, @CodigoImpuesto) ";
 
+			AddInsertParameter(htblParams, "Id_FacturaImpuesto", objeto.Id_FacturaImpuesto);
 			AddInsertParameter(htblParams, "CodigoEmpresa", objeto.CodigoEmpresa);
 			AddInsertParameter(htblParams, "Sucursal", objeto.Sucursal);
 			AddInsertParameter(htblParams, "TipoFactura", objeto.TipoFactura);
@@ -450,13 +452,13 @@ namespace WebFront
 			try
 			{
 				if (objeto.Id_FacturaImpuesto.HasValue)
-					return ExecuteNonQueryIdentity(sSql, htblParams, conexion, out error);
+					return ExecuteNonQuery(sSql, htblParams, conexion, out error);
 				else
 				{
 					sSql = sSql
 					.Replace("\"Id_FacturaImpuesto\",", "")
-					.Replace("@Id_FacturaImpuesto,", "");
-					return ExecuteNonQuery(sSql, htblParams, conexion, out error);
+					.Replace("@Id_FacturaImpuesto,", "") + "Returning \"Id_FacturaImpuesto\"";
+					return ExecuteNonQueryIdentity(sSql, htblParams, conexion, out error);
 				}
 			}
 			catch (Exception exc)
@@ -476,8 +478,9 @@ namespace WebFront
 			Hashtable htblParams = new Hashtable();
 
 			string sSql =
-				"Insert Into \"FacturaImpuesto\"(\"CodigoEmpresa\", \"Sucursal\", \"TipoFactura\", \"NumeroFactura\", \"CodigoFactura\", \"ClaseImpuesto\", \"ValorBase\", \"Porcentaje\", \"ValorImpuesto\", \"Usuario\", \"Estado\", \"CodigoImpuesto\") Values (@CodigoEmpresa, @Sucursal, @TipoFactura, @NumeroFactura, @CodigoFactura, @ClaseImpuesto, @ValorBase, @Porcentaje, @ValorImpuesto, @Usuario, @Estado, @CodigoImpuesto) ";
+				"Insert Into \"FacturaImpuesto\"(\"Id_FacturaImpuesto\", \"CodigoEmpresa\", \"Sucursal\", \"TipoFactura\", \"NumeroFactura\", \"CodigoFactura\", \"ClaseImpuesto\", \"ValorBase\", \"Porcentaje\", \"ValorImpuesto\", \"Usuario\", \"Estado\", \"CodigoImpuesto\") Values (@Id_FacturaImpuesto, @CodigoEmpresa, @Sucursal, @TipoFactura, @NumeroFactura, @CodigoFactura, @ClaseImpuesto, @ValorBase, @Porcentaje, @ValorImpuesto, @Usuario, @Estado, @CodigoImpuesto) ";
 
+			AddInsertParameter(htblParams, "Id_FacturaImpuesto", objeto.Id_FacturaImpuesto);
 			AddInsertParameter(htblParams, "CodigoEmpresa", objeto.CodigoEmpresa);
 			AddInsertParameter(htblParams, "Sucursal", objeto.Sucursal);
 			AddInsertParameter(htblParams, "TipoFactura", objeto.TipoFactura);
@@ -493,13 +496,13 @@ namespace WebFront
 			try
 			{
 				if (objeto.Id_FacturaImpuesto.HasValue)
-					return ExecuteNonQueryIdentity(sSql, htblParams, conexion, transaccion, out error);
+					return ExecuteNonQuery(sSql, htblParams, conexion, transaccion, out error);
 				else
 				{
 					sSql = sSql
 					.Replace("\"Id_FacturaImpuesto\",", "")
-					.Replace("@Id_FacturaImpuesto,", "");
-					return ExecuteNonQuery(sSql, htblParams, conexion, transaccion, out error);
+					.Replace("@Id_FacturaImpuesto,", "") + "Returning \"Id_FacturaImpuesto\"";
+					return ExecuteNonQueryIdentity(sSql, htblParams, conexion, transaccion, out error);
 				}
 			}
 			catch (Exception exc)

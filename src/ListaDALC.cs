@@ -39,6 +39,7 @@ namespace WebFront
 
             List<Lista> lsLista = new List<Lista>();
             DataTable dt = GetDataTable(_sql, ht, paginaInicial,registrosPagina, conexion, out error);
+            if (dt == null) return null;
             foreach (DataRow row in dt.Rows)                
                 lsLista.Add(Lista.getObject(row));
 
@@ -262,6 +263,7 @@ namespace WebFront
         try{
 
             DataTable dt = GetDataTable(strSelect, ht, paginaInicial, registrosPagina, conexion, out error);
+            if (dt == null) return null;
 
             if (dt.Columns.Contains("Empresa"))
                 dt.DefaultView.RowFilter = string.Format("Empresa='{0}'", CodigoEmpresa);
@@ -510,7 +512,7 @@ namespace WebFront
             else
       		    if (paramWhere != string.Empty) paramWhere = " Where " + paramWhere.Substring(4);
         }
-        if (string.IsNullOrEmpty(paramWhere)) {
+        if (string.IsNullOrEmpty(paramUpd) || string.IsNullOrEmpty(paramWhere)) {
             error = "No se especificaron valores de actualizacion o filtro.";
             return -1;
         }
@@ -552,8 +554,9 @@ namespace WebFront
           Hashtable ht = new Hashtable();
 
            
-            string sql="Insert Into \"Lista\"(\"TipoNumero\", \"CodigoLista\", \"NombreLista\", \"Descripcion\", \"Usuario\", \"Estado\") "
-            +" Values (@TipoNumero, @CodigoLista, @NombreLista, @Descripcion, @Usuario, @Estado) ";
+            string sql="Insert Into \"Lista\"(\"Id_Lista\", \"TipoNumero\", \"CodigoLista\", \"NombreLista\", \"Descripcion\", \"Usuario\", \"Estado\") "
+            +" Values (@Id_Lista, @TipoNumero, @CodigoLista, @NombreLista, @Descripcion, @Usuario, @Estado) ";
+   AddInsertParameter(ht, "Id_Lista",objeto.Id_Lista);
    AddInsertParameter(ht, "TipoNumero",objeto.TipoNumero);
    AddInsertParameter(ht, "CodigoLista",objeto.CodigoLista);
    AddInsertParameter(ht, "NombreLista",objeto.NombreLista);
@@ -563,10 +566,10 @@ namespace WebFront
             try
             {
                 if(objeto.Id_Lista !=null)
-                return ExecuteNonQueryIdentity(sql, ht, conexion, out error);
-
-
                 return ExecuteNonQuery(sql, ht, conexion, out error);
+
+                sql = sql.Replace("\"Id_Lista\",", "").Replace("@Id_Lista,", "") + "Returning \"Id_Lista\"";
+                return ExecuteNonQueryIdentity(sql, ht, conexion, out error);
             }
             catch (Exception ex)
             {
@@ -650,6 +653,7 @@ namespace WebFront
 
 
             DataTable dt = GetDataTable(strSelect, ht, paginaInicial, registrosPagina, conexion, out error);
+            if (dt == null) return null;
 
             if (dt.Columns.Contains("Empresa"))
                 dt.DefaultView.RowFilter = string.Format("Empresa='{0}'", CodigoEmpresa);
@@ -741,6 +745,7 @@ namespace WebFront
         try
         {
             DataTable dt = GetDataTable(strSelect, ht, paginaInicial, registrosPagina, conexion, out error);
+            if (dt == null) return null;
 
             if (dt.Columns.Contains("Empresa"))
                 dt.DefaultView.RowFilter = string.Format("Empresa='{0}'", CodigoEmpresa);

@@ -44,6 +44,7 @@ namespace WebFront
                     tabla = GetDataTable(sql, tablaParametros, paginaInicial, registrosPagina, conexion, out error);
                 else
                     tabla = GetDataTable(sql, tablaParametros, paginaInicial, registrosPagina, conexion, transaccion, out error);
+                if (tabla == null) return null;
                 foreach(DataRow row in tabla.Rows) 
                     lista.Add(Pais.getObject(row));
                     
@@ -188,7 +189,7 @@ namespace WebFront
                 foreach(Criterio criterio in filtro.criterios)
                     AddWhereParameter(tablaParametros, criterio, ref parameterWHere);
                 if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-                    parameterWHere = " And " + filtro.criterioAvanzado;
+                    parameterWHere = " And " + filtro.criterioAvanzado + parameterWHere;
                 else if (parameterWHere != string.Empty)
                     parameterWHere = " And " + parameterWHere.Substring(4);
             }
@@ -218,7 +219,7 @@ namespace WebFront
                 foreach(Criterio criterio in filtro.criterios)
                     AddWhereParameter(tablaParametros, criterio, ref parameterWHere);
                 if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-                    parameterWHere = " And " + filtro.criterioAvanzado;
+                    parameterWHere = " And " + filtro.criterioAvanzado + parameterWHere;
                 else if (parameterWHere != string.Empty)
                     parameterWHere = " And " + parameterWHere.Substring(4);
             }
@@ -385,7 +386,8 @@ namespace WebFront
                 return -1;
             }
             Hashtable tablaParametros = new Hashtable();
-            string sql = "Insert Into \"Pais\"(\"CodigoPais\", \"NombrePais\", \"Usuario\", \"Estado\") Values (@CodigoPais, @NombrePais, @Usuario, @Estado) ";
+            string sql = "Insert Into \"Pais\"(\"Id_Pais\", \"CodigoPais\", \"NombrePais\", \"Usuario\", \"Estado\") Values (@Id_Pais, @CodigoPais, @NombrePais, @Usuario, @Estado) ";
+            AddInsertParameter(tablaParametros, "Id_Pais", objeto.Id_Pais);
             AddInsertParameter(tablaParametros, "CodigoPais", objeto.CodigoPais);
             AddInsertParameter(tablaParametros, "NombrePais", objeto.NombrePais);
             AddInsertParameter(tablaParametros, "Usuario", objeto.Usuario);
@@ -393,12 +395,12 @@ namespace WebFront
             try {
                 if(objeto.Id_Pais.HasValue)
 				{
-					return ExecuteNonQueryIdentity(sql, tablaParametros, conexion, out error);
+					return ExecuteNonQuery(sql, tablaParametros, conexion, out error);
 				}
 				else
 				{
-					sql = sql.Replace("\"Id_Pais\",", "").Replace("@Id_Pais,", "");
-					return ExecuteNonQuery(sql, tablaParametros, conexion, out error);
+					sql = sql.Replace("\"Id_Pais\",", "").Replace("@Id_Pais,", "") + "Returning \"Id_Pais\"";
+					return ExecuteNonQueryIdentity(sql, tablaParametros, conexion, out error);
 				}
             } catch (Exception e) {
                 error = sql + "\n" + e.Message + "\n" + e.StackTrace;
@@ -417,7 +419,8 @@ namespace WebFront
                 return -1;
             }
             Hashtable tablaParametros = new Hashtable();
-            string sql = "Insert Into \"Pais\"(\"CodigoPais\", \"NombrePais\", \"Usuario\", \"Estado\") Values (@CodigoPais, @NombrePais, @Usuario, @Estado) ";
+            string sql = "Insert Into \"Pais\"(\"Id_Pais\", \"CodigoPais\", \"NombrePais\", \"Usuario\", \"Estado\") Values (@Id_Pais, @CodigoPais, @NombrePais, @Usuario, @Estado) ";
+            AddInsertParameter(tablaParametros, "Id_Pais", objeto.Id_Pais);
             AddInsertParameter(tablaParametros, "CodigoPais", objeto.CodigoPais);
             AddInsertParameter(tablaParametros, "NombrePais", objeto.NombrePais);
             AddInsertParameter(tablaParametros, "Usuario", objeto.Usuario);
@@ -425,12 +428,12 @@ namespace WebFront
             try {
                 if(objeto.Id_Pais.HasValue)
 				{
-					return ExecuteNonQueryIdentity(sql, tablaParametros, conexion, transaccion, out error);
+					return ExecuteNonQuery(sql, tablaParametros, conexion, transaccion, out error);
 				}
 				else
 				{
-					sql = sql.Replace("\"Id_Pais\",", "").Replace("@Id_Pais,", "");
-					return ExecuteNonQuery(sql, tablaParametros, conexion, transaccion, out error);
+					sql = sql.Replace("\"Id_Pais\",", "").Replace("@Id_Pais,", "") + "Returning \"Id_Pais\"";
+					return ExecuteNonQueryIdentity(sql, tablaParametros, conexion, transaccion, out error);
 				}
             } catch (Exception e) {
                 error = sql + "\n" + e.Message + "\n" + e.StackTrace;

@@ -75,6 +75,7 @@ namespace WebFront
                 else
                     table = GetDataTable(query, parametros, paginaInicial, registrosPagina, conexion, transaccion, out  error);
 
+                if (table == null) return null;
                 foreach (DataRow dr in table.Rows)
                     result.Add(Parametro.getObject(dr));
 
@@ -246,7 +247,7 @@ namespace WebFront
                 foreach (Criterio criterio in filtro.criterios)
                     AddWhereParameter(parametros, criterio, ref where);
                 if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-                    where = " And " + filtro.criterioAvanzado;
+                    where = " And " + filtro.criterioAvanzado + where;
                 else if (where != string.Empty)
                     where = " And " + where.Substring(4);
             }
@@ -280,7 +281,7 @@ namespace WebFront
                 foreach (Criterio criterio in filtro.criterios)
                     AddWhereParameter(parametros, criterio, ref where);
                 if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-                    where = " And " + filtro.criterioAvanzado;
+                    where = " And " + filtro.criterioAvanzado + where;
                 else if (where != string.Empty)
                     where = " And " + where.Substring(4);
             }
@@ -461,9 +462,10 @@ namespace WebFront
             }
             
 			query = "Insert Into \"Parametro\"(" +
-					"\"CodigoEmpresa\", \"Aplicacion\", \"CodigoParametro\", \"Descripcion\", \"Valor\", \"Usuario\", \"Estado\") " +
+					"\"Id_Parametro\", \"CodigoEmpresa\", \"Aplicacion\", \"CodigoParametro\", \"Descripcion\", \"Valor\", \"Usuario\", \"Estado\") " +
 					"Values (" +
-					"@CodigoEmpresa, @Aplicacion, @CodigoParametro, @Descripcion, @Valor, @Usuario, @Estado) ";
+					"@Id_Parametro, @CodigoEmpresa, @Aplicacion, @CodigoParametro, @Descripcion, @Valor, @Usuario, @Estado) ";
+			AddInsertParameter(parametros ,"Id_Parametro" ,objeto.Id_Parametro); 
 			AddInsertParameter(parametros ,"CodigoEmpresa" ,objeto.CodigoEmpresa); 
 			AddInsertParameter(parametros ,"Aplicacion" ,objeto.Aplicacion); 
 			AddInsertParameter(parametros ,"CodigoParametro" ,objeto.CodigoParametro); 
@@ -475,9 +477,9 @@ namespace WebFront
             try
             {
             	if (objeto.Id_Parametro.HasValue)
-					return ExecuteNonQueryIdentity(query ,parametros ,conexion ,out error);
-				query = query.Replace("\"Id_Parametro\",","").Replace("@Id_Parametro,","");
-				return ExecuteNonQuery(query ,parametros ,conexion ,out error);
+					return ExecuteNonQuery(query ,parametros ,conexion ,out error);
+				query = query.Replace("\"Id_Parametro\",","").Replace("@Id_Parametro,","") + "Returning \"Id_Parametro\"";
+				return ExecuteNonQueryIdentity(query ,parametros ,conexion ,out error);
             }
             catch (Exception ex)
             {
@@ -498,9 +500,10 @@ namespace WebFront
             }
             
 			query = "Insert Into \"Parametro\"(" +
-					"\"CodigoEmpresa\", \"Aplicacion\", \"CodigoParametro\", \"Descripcion\", \"Valor\", \"Usuario\", \"Estado\") " +
+					"\"Id_Parametro\", \"CodigoEmpresa\", \"Aplicacion\", \"CodigoParametro\", \"Descripcion\", \"Valor\", \"Usuario\", \"Estado\") " +
 					"Values (" +
-					"@CodigoEmpresa, @Aplicacion, @CodigoParametro, @Descripcion, @Valor, @Usuario, @Estado) ";
+					"@Id_Parametro, @CodigoEmpresa, @Aplicacion, @CodigoParametro, @Descripcion, @Valor, @Usuario, @Estado) ";
+			AddInsertParameter(parametros ,"Id_Parametro" ,objeto.Id_Parametro); 
 			AddInsertParameter(parametros ,"CodigoEmpresa" ,objeto.CodigoEmpresa); 
 			AddInsertParameter(parametros ,"Aplicacion" ,objeto.Aplicacion); 
 			AddInsertParameter(parametros ,"CodigoParametro" ,objeto.CodigoParametro); 
@@ -512,9 +515,9 @@ namespace WebFront
             try
             {
             	if (objeto.Id_Parametro.HasValue)
-					return ExecuteNonQueryIdentity(query ,parametros ,conexion,transaccion ,out error);
-				query = query.Replace("\"Id_Parametro\",","").Replace("@Id_Parametro,","");
-				return ExecuteNonQuery(query ,parametros ,conexion ,transaccion, out error);
+					return ExecuteNonQuery(query ,parametros ,conexion,transaccion ,out error);
+				query = query.Replace("\"Id_Parametro\",","").Replace("@Id_Parametro,","") + "Returning \"Id_Parametro\"";
+				return ExecuteNonQueryIdentity(query ,parametros ,conexion ,transaccion, out error);
             }
             catch (Exception ex)
             {

@@ -36,6 +36,7 @@ namespace WebFront{
                 else
                     table = GetDataTable(sql, parametros, paginaInicial, registrosPagina, conexion, transaccion, out error);
 
+                if (table == null) return null;
                 foreach (DataRow row in table.Rows)
 					collection.Add(ResolucionFacturacion.getObject(row));
 
@@ -146,7 +147,7 @@ namespace WebFront{
 				foreach(WebFront.Criterio criterio in filtro.criterios)
 					AddWhereParameter(parametros,criterio,ref where);
 				if(!string.IsNullOrEmpty(filtro.criterioAvanzado))
-					where = " And " + filtro.criterioAvanzado;
+					where = " And " + filtro.criterioAvanzado + where;
 				else if(where!=string.Empty)
 					where = " And " + where.Substring(4);
 			}
@@ -179,7 +180,7 @@ namespace WebFront{
 				foreach(WebFront.Criterio criterio in filtro.criterios)
 					AddWhereParameter(parametros,criterio,ref where);
 				if(!string.IsNullOrEmpty(filtro.criterioAvanzado))
-					where = " And " + filtro.criterioAvanzado;
+					where = " And " + filtro.criterioAvanzado + where;
 				else if(where!=string.Empty)
 					where = " And " + where.Substring(4);
 			}
@@ -348,8 +349,9 @@ namespace WebFront{
 			}
 
 			Hashtable parametros=new Hashtable();
-			string sql = "Insert Into \"ResolucionFacturacion\"(\"CodigoEmpresa\", \"CodigoResolucion\", \"FechaResolucion\", \"NombreResolucion\", \"NumeroInicial\", \"Numerofinal\", \"FechaVencimiento\", \"Observaciones\", \"Prefijo\", \"Usuario\", \"Estado\") Values (@CodigoEmpresa, @CodigoResolucion, @FechaResolucion, @NombreResolucion, @NumeroInicial, @Numerofinal, @FechaVencimiento, @Observaciones, @Prefijo, @Usuario, @Estado) ";
+			string sql = "Insert Into \"ResolucionFacturacion\"(\"Id_ResolucionFacturacion\", \"CodigoEmpresa\", \"CodigoResolucion\", \"FechaResolucion\", \"NombreResolucion\", \"NumeroInicial\", \"Numerofinal\", \"FechaVencimiento\", \"Observaciones\", \"Prefijo\", \"Usuario\", \"Estado\") Values (@Id_ResolucionFacturacion, @CodigoEmpresa, @CodigoResolucion, @FechaResolucion, @NombreResolucion, @NumeroInicial, @Numerofinal, @FechaVencimiento, @Observaciones, @Prefijo, @Usuario, @Estado) ";
 
+			AddInsertParameter(parametros, "Id_ResolucionFacturacion", objeto.Id_ResolucionFacturacion);
 			AddInsertParameter(parametros, "CodigoEmpresa", objeto.CodigoEmpresa);
 			AddInsertParameter(parametros, "CodigoResolucion", objeto.CodigoResolucion);
 			AddInsertParameter(parametros, "FechaResolucion", objeto.FechaResolucion);
@@ -364,10 +366,10 @@ namespace WebFront{
 
 			try{
 				if(objeto.Id_ResolucionFacturacion.HasValue)
-					return ExecuteNonQueryIdentity(sql, parametros, conexion, out error);
-				else{
-					sql=sql.Replace("\"Id_ResolucionFacturacion\",","").Replace("@Id_ResolucionFacturacion,","");
 					return ExecuteNonQuery(sql, parametros, conexion, out error);
+				else{
+					sql=sql.Replace("\"Id_ResolucionFacturacion\",","").Replace("@Id_ResolucionFacturacion,","") + "Returning \"Id_ResolucionFacturacion\"";
+					return ExecuteNonQueryIdentity(sql, parametros, conexion, out error);
 				}
 			}
 			catch(Exception e){
@@ -384,8 +386,9 @@ namespace WebFront{
 			}
 
 			Hashtable parametros=new Hashtable();
-			string sql = "Insert Into \"ResolucionFacturacion\"(\"CodigoEmpresa\", \"CodigoResolucion\", \"FechaResolucion\", \"NombreResolucion\", \"NumeroInicial\", \"Numerofinal\", \"FechaVencimiento\", \"Observaciones\", \"Prefijo\", \"Usuario\", \"Estado\") Values (@CodigoEmpresa, @CodigoResolucion, @FechaResolucion, @NombreResolucion, @NumeroInicial, @Numerofinal, @FechaVencimiento, @Observaciones, @Prefijo, @Usuario, @Estado) ";
+			string sql = "Insert Into \"ResolucionFacturacion\"(\"Id_ResolucionFacturacion\", \"CodigoEmpresa\", \"CodigoResolucion\", \"FechaResolucion\", \"NombreResolucion\", \"NumeroInicial\", \"Numerofinal\", \"FechaVencimiento\", \"Observaciones\", \"Prefijo\", \"Usuario\", \"Estado\") Values (@Id_ResolucionFacturacion, @CodigoEmpresa, @CodigoResolucion, @FechaResolucion, @NombreResolucion, @NumeroInicial, @Numerofinal, @FechaVencimiento, @Observaciones, @Prefijo, @Usuario, @Estado) ";
 
+			AddInsertParameter(parametros, "Id_ResolucionFacturacion", objeto.Id_ResolucionFacturacion);
 			AddInsertParameter(parametros, "CodigoEmpresa", objeto.CodigoEmpresa);
 			AddInsertParameter(parametros, "CodigoResolucion", objeto.CodigoResolucion);
 			AddInsertParameter(parametros, "FechaResolucion", objeto.FechaResolucion);
@@ -400,10 +403,10 @@ namespace WebFront{
 
             try{
 				if(objeto.Id_ResolucionFacturacion.HasValue)
-					return ExecuteNonQueryIdentity(sql, parametros,conexion,transaccion, out error);
+					return ExecuteNonQuery(sql, parametros,conexion,transaccion, out error);
 				else{
-					sql=sql.Replace("\"Id_ResolucionFacturacion\",","").Replace("@Id_ResolucionFacturacion,","");
-					return ExecuteNonQuery(sql, parametros,conexion, transaccion, out error);
+					sql=sql.Replace("\"Id_ResolucionFacturacion\",","").Replace("@Id_ResolucionFacturacion,","") + "Returning \"Id_ResolucionFacturacion\"";
+					return ExecuteNonQueryIdentity(sql, parametros,conexion, transaccion, out error);
 				}
 			}
 			catch(Exception e){

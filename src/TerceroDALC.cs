@@ -41,6 +41,7 @@ namespace WebFront
                dt = GetDataTable(sql, parameters, paginaInicial, registrosPagina, conexion, out error);
             else
                dt = GetDataTable(sql, parameters, paginaInicial, registrosPagina, conexion, transaccion, out error);
+            if (dt == null) return null;
             foreach (DataRow dr in dt.Rows)
                ListRetorno.Add(Tercero.getObject(dr));
             return ListRetorno;
@@ -168,7 +169,7 @@ namespace WebFront
             foreach (Criterio criterio in filtro.criterios)
                AddWhereParameter(parameters, criterio, ref sql);
             if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-               sql = " And " + filtro.criterioAvanzado;
+               sql = " And " + filtro.criterioAvanzado + sql;
             else if (sql != string.Empty)
                sql = " And " + sql.Substring(4);
          }
@@ -200,7 +201,7 @@ namespace WebFront
             foreach (Criterio criterio in filtro.criterios)
                AddWhereParameter(parameters, criterio, ref sql);
             if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-               sql = " And " + filtro.criterioAvanzado;
+               sql = " And " + filtro.criterioAvanzado + sql;
             else if (sql != string.Empty)
                sql = " And " + sql.Substring(4);
          }
@@ -407,8 +408,9 @@ namespace WebFront
          }
 
          Hashtable parameters = new Hashtable();
-         string sql = "Insert Into \"Tercero\"(\"CodigoTercero\", \"CodigoTipoPersona\", \"CodigoTipoRegimen\", \"CodigoTipoIdentificacion\", \"NumeroIdentificacion\", \"DV\", \"NombreTercero\", \"Email\", \"EmailRespuesta\", \"CodigoActividadEconomica\", \"GranContribuyente\", \"EsAutoretenedor\", \"EsAgenteRetenedorIVA\", \"EsAgenteRetenedorICA\", \"EsAgenteRetenedorReteFuente\", \"Usuario\", \"Estado\") Values (@CodigoTercero, @CodigoTipoPersona, @CodigoTipoRegimen, @CodigoTipoIdentificacion, @NumeroIdentificacion, @DV, @NombreTercero, @Email, @EmailRespuesta, @CodigoActividadEconomica, @GranContribuyente, @EsAutoretenedor, @EsAgenteRetenedorIVA, @EsAgenteRetenedorICA, @EsAgenteRetenedorReteFuente, @Usuario, @Estado) ";
+         string sql = "Insert Into \"Tercero\"(\"Id_Tercero\", \"CodigoTercero\", \"CodigoTipoPersona\", \"CodigoTipoRegimen\", \"CodigoTipoIdentificacion\", \"NumeroIdentificacion\", \"DV\", \"NombreTercero\", \"Email\", \"EmailRespuesta\", \"CodigoActividadEconomica\", \"GranContribuyente\", \"EsAutoretenedor\", \"EsAgenteRetenedorIVA\", \"EsAgenteRetenedorICA\", \"EsAgenteRetenedorReteFuente\", \"Usuario\", \"Estado\") Values (@Id_Tercero, @CodigoTercero, @CodigoTipoPersona, @CodigoTipoRegimen, @CodigoTipoIdentificacion, @NumeroIdentificacion, @DV, @NombreTercero, @Email, @EmailRespuesta, @CodigoActividadEconomica, @GranContribuyente, @EsAutoretenedor, @EsAgenteRetenedorIVA, @EsAgenteRetenedorICA, @EsAgenteRetenedorReteFuente, @Usuario, @Estado) ";
 
+         AddInsertParameter(parameters, "Id_Tercero", objeto.Id_Tercero);
          AddInsertParameter(parameters, "CodigoTercero", objeto.CodigoTercero);
          AddInsertParameter(parameters, "CodigoTipoPersona", objeto.CodigoTipoPersona);
          AddInsertParameter(parameters, "CodigoTipoRegimen", objeto.CodigoTipoRegimen);
@@ -430,11 +432,11 @@ namespace WebFront
          try
          {
             if (objeto.Id_Tercero != null)
-               return ExecuteNonQueryIdentity(sql, parameters, conexion, out error);
+               return ExecuteNonQuery(sql, parameters, conexion, out error);
             else
             {
-               sql = sql.Replace("\"Id_Tercero\",", "").Replace("@Id_Tercero,", "");
-               return ExecuteNonQuery(sql, parameters, conexion, out error);
+               sql = sql.Replace("\"Id_Tercero\",", "").Replace("@Id_Tercero,", "") + "Returning \"Id_Tercero\"";
+               return ExecuteNonQueryIdentity(sql, parameters, conexion, out error);
             }
          }
          catch (Exception e)
@@ -453,8 +455,9 @@ namespace WebFront
          }
 
          Hashtable parameters = new Hashtable();
-         string sql = "Insert Into \"Tercero\"(\"CodigoTercero\", \"CodigoTipoPersona\", \"CodigoTipoRegimen\", \"CodigoTipoIdentificacion\", \"NumeroIdentificacion\", \"DV\", \"NombreTercero\", \"Email\", \"EmailRespuesta\", \"CodigoActividadEconomica\", \"GranContribuyente\", \"EsAutoretenedor\", \"EsAgenteRetenedorIVA\", \"EsAgenteRetenedorICA\", \"EsAgenteRetenedorReteFuente\", \"Usuario\", \"Estado\") Values (@CodigoTercero, @CodigoTipoPersona, @CodigoTipoRegimen, @CodigoTipoIdentificacion, @NumeroIdentificacion, @DV, @NombreTercero, @Email, @EmailRespuesta, @CodigoActividadEconomica, @GranContribuyente, @EsAutoretenedor, @EsAgenteRetenedorIVA, @EsAgenteRetenedorICA, @EsAgenteRetenedorReteFuente, @Usuario, @Estado) ";
+         string sql = "Insert Into \"Tercero\"(\"Id_Tercero\", \"CodigoTercero\", \"CodigoTipoPersona\", \"CodigoTipoRegimen\", \"CodigoTipoIdentificacion\", \"NumeroIdentificacion\", \"DV\", \"NombreTercero\", \"Email\", \"EmailRespuesta\", \"CodigoActividadEconomica\", \"GranContribuyente\", \"EsAutoretenedor\", \"EsAgenteRetenedorIVA\", \"EsAgenteRetenedorICA\", \"EsAgenteRetenedorReteFuente\", \"Usuario\", \"Estado\") Values (@Id_Tercero, @CodigoTercero, @CodigoTipoPersona, @CodigoTipoRegimen, @CodigoTipoIdentificacion, @NumeroIdentificacion, @DV, @NombreTercero, @Email, @EmailRespuesta, @CodigoActividadEconomica, @GranContribuyente, @EsAutoretenedor, @EsAgenteRetenedorIVA, @EsAgenteRetenedorICA, @EsAgenteRetenedorReteFuente, @Usuario, @Estado) ";
 
+         AddInsertParameter(parameters, "Id_Tercero", objeto.Id_Tercero);
          AddInsertParameter(parameters, "CodigoTercero", objeto.CodigoTercero);
          AddInsertParameter(parameters, "CodigoTipoPersona", objeto.CodigoTipoPersona);
          AddInsertParameter(parameters, "CodigoTipoRegimen", objeto.CodigoTipoRegimen);
@@ -476,11 +479,11 @@ namespace WebFront
          try
          {
             if (objeto.Id_Tercero != null)
-               return ExecuteNonQueryIdentity(sql, parameters, conexion, transaccion, out error);
+               return ExecuteNonQuery(sql, parameters, conexion, transaccion, out error);
             else
             {
-               sql = sql.Replace("\"Id_Tercero\",", "").Replace("@Id_Tercero,", "");
-               return ExecuteNonQuery(sql, parameters, conexion, transaccion, out error);
+               sql = sql.Replace("\"Id_Tercero\",", "").Replace("@Id_Tercero,", "") + "Returning \"Id_Tercero\"";
+               return ExecuteNonQueryIdentity(sql, parameters, conexion, transaccion, out error);
             }
          }
          catch (Exception e)

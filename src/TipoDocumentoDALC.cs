@@ -41,6 +41,7 @@ namespace WebFront
                     dtResultado = GetDataTable(sql, parametros, paginaInicial, registrosPagina, conexion, out error);
                 else
                     dtResultado = GetDataTable(sql, parametros, paginaInicial, registrosPagina, conexion, transaccion, out error);
+                if (dtResultado == null) return null;
                 foreach (DataRow row in dtResultado.Rows)
                 {
                     resultadoList.Add(TipoDocumento.getObject(row));
@@ -172,7 +173,7 @@ namespace WebFront
                     AddWhereParameter(parametros, criterio, ref whereParams);
                 }
                 if (!String.IsNullOrEmpty(filtro.criterioAvanzado))
-                    whereParams = " And " + filtro.criterioAvanzado;
+                    whereParams = " And " + filtro.criterioAvanzado + whereParams;
                 else
                     if (whereParams != String.Empty)
                         whereParams = " And " + whereParams.Substring(4);
@@ -205,7 +206,7 @@ namespace WebFront
                     AddWhereParameter(parametros, criterio, ref whereParams);
                 }
                 if (!String.IsNullOrEmpty(filtro.criterioAvanzado))
-                    whereParams = " And " + filtro.criterioAvanzado;
+                    whereParams = " And " + filtro.criterioAvanzado + whereParams;
                 else
                     if (whereParams != String.Empty)
                         whereParams = " And " + whereParams.Substring(4);
@@ -380,9 +381,10 @@ namespace WebFront
             }
             Hashtable parametros = new Hashtable();
             String sql = "Insert Into \"TipoDocumento\"" +
-                "(\"CodigoEmpresa\", \"Sucursal\", \"CodigoTipoDocumento\", \"CodigoClaseDocumento\", \"NombreTipoDocumento\", \"Consecutivo\", \"Prefijo\", \"Usuario\", \"Estado\") " +
+                "(\"Id_TipoDocumento\", \"CodigoEmpresa\", \"Sucursal\", \"CodigoTipoDocumento\", \"CodigoClaseDocumento\", \"NombreTipoDocumento\", \"Consecutivo\", \"Prefijo\", \"Usuario\", \"Estado\") " +
                 "Values " +
-                "(@CodigoEmpresa, @Sucursal, @CodigoTipoDocumento, @CodigoClaseDocumento, @NombreTipoDocumento, @Consecutivo, @Prefijo, @Usuario, @Estado) ";
+                "(@Id_TipoDocumento, @CodigoEmpresa, @Sucursal, @CodigoTipoDocumento, @CodigoClaseDocumento, @NombreTipoDocumento, @Consecutivo, @Prefijo, @Usuario, @Estado) ";
+            AddInsertParameter(parametros, "Id_TipoDocumento", objeto.Id_TipoDocumento);
             AddInsertParameter(parametros, "CodigoEmpresa", objeto.CodigoEmpresa);
             AddInsertParameter(parametros, "Sucursal", objeto.Sucursal);
             AddInsertParameter(parametros, "CodigoTipoDocumento", objeto.CodigoTipoDocumento);
@@ -395,11 +397,11 @@ namespace WebFront
             try
             {
                 if(objeto.Id_TipoDocumento != null)
-                    return ExecuteNonQueryIdentity(sql, parametros, conexion, out error);
+                    return ExecuteNonQuery(sql, parametros, conexion, out error);
                 else
                 {
-                    sql = sql.Replace("\"Id_TipoDocumento\",", "").Replace("@Id_TipoDocumento,", "");
-                    return ExecuteNonQuery(sql, parametros, conexion, out error);
+                    sql = sql.Replace("\"Id_TipoDocumento\",", "").Replace("@Id_TipoDocumento,", "") + "Returning \"Id_TipoDocumento\"";
+                    return ExecuteNonQueryIdentity(sql, parametros, conexion, out error);
                 }
             }
             catch (Exception ex)
@@ -418,9 +420,10 @@ namespace WebFront
             }
             Hashtable parametros = new Hashtable();
             String sql = "Insert Into \"TipoDocumento\"" +
-                "(\"CodigoEmpresa\", \"Sucursal\", \"CodigoTipoDocumento\", \"CodigoClaseDocumento\", \"NombreTipoDocumento\", \"Consecutivo\", \"Prefijo\", \"Usuario\", \"Estado\") " +
+                "(\"Id_TipoDocumento\", \"CodigoEmpresa\", \"Sucursal\", \"CodigoTipoDocumento\", \"CodigoClaseDocumento\", \"NombreTipoDocumento\", \"Consecutivo\", \"Prefijo\", \"Usuario\", \"Estado\") " +
                 "Values " +
-                "(@CodigoEmpresa, @Sucursal, @CodigoTipoDocumento, @CodigoClaseDocumento, @NombreTipoDocumento, @Consecutivo, @Prefijo, @Usuario, @Estado) ";
+                "(@Id_TipoDocumento, @CodigoEmpresa, @Sucursal, @CodigoTipoDocumento, @CodigoClaseDocumento, @NombreTipoDocumento, @Consecutivo, @Prefijo, @Usuario, @Estado) ";
+            AddInsertParameter(parametros, "Id_TipoDocumento", objeto.Id_TipoDocumento);
             AddInsertParameter(parametros, "CodigoEmpresa", objeto.CodigoEmpresa);
             AddInsertParameter(parametros, "Sucursal", objeto.Sucursal);
             AddInsertParameter(parametros, "CodigoTipoDocumento", objeto.CodigoTipoDocumento);
@@ -433,11 +436,11 @@ namespace WebFront
             try
             {
                 if(objeto.Id_TipoDocumento != null)
-                    return ExecuteNonQueryIdentity(sql, parametros, conexion, transaccion, out error);
+                    return ExecuteNonQuery(sql, parametros, conexion, transaccion, out error);
                 else
                 {
-                    sql = sql.Replace("\"Id_TipoDocumento\",", "").Replace("@Id_TipoDocumento,", "");
-                    return ExecuteNonQuery(sql, parametros, conexion, transaccion, out error);
+                    sql = sql.Replace("\"Id_TipoDocumento\",", "").Replace("@Id_TipoDocumento,", "") + "Returning \"Id_TipoDocumento\"";
+                    return ExecuteNonQueryIdentity(sql, parametros, conexion, transaccion, out error);
                 }
             }
             catch (Exception ex)

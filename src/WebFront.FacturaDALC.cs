@@ -42,6 +42,7 @@ namespace WebFront
 				else
 					tabla = BaseDALC.GetDataTable(comandoSQL, parametros, paginaInicial, registrosPagina, conexion, transaccion, out error);
 
+            if (tabla == null) return null;
             foreach(DataRow fila in tabla.Rows)
                lista.Add(Factura.getObject(fila));
 
@@ -315,7 +316,7 @@ namespace WebFront
 				else if(filtroSQL != string.Empty)
 					filtroSQL = " Where " + filtroSQL.Substring(4);
 			}
-			if( string.IsNullOrEmpty( filtroSQL ) )
+			if( string.IsNullOrEmpty( camposSQL ) || string.IsNullOrEmpty( filtroSQL ) )
 			{
 				error = "No se especificaron valores de actualizacion o filtro.";
 				return -1;
@@ -388,7 +389,7 @@ namespace WebFront
 				else if(filtroSQL != string.Empty)
 					filtroSQL = " Where " + filtroSQL.Substring(4);
 			}
-			if( string.IsNullOrEmpty( filtroSQL ) )
+			if( string.IsNullOrEmpty( camposSQL ) || string.IsNullOrEmpty( filtroSQL ) )
 			{
 				error = "No se especificaron valores de actualizacion o filtro.";
 				return -1;
@@ -425,7 +426,8 @@ namespace WebFront
 
          Hashtable parametros = new Hashtable();
 
-			string comandoSQL = "Insert Into \"Factura\"(\"CodigoEmpresa\", \"Sucursal\", \"CodigoResolucion\", \"Tipo\", \"Numero\", \"CUFE\", \"Representacion\", \"Clase\", \"FechaFactura\", \"CodigoTercero\", \"CodigoDireccionTercero\", \"DireccionEntrega\", \"CodigoFormaPago\", \"CodigoVendedor\", \"NumeroCuota\", \"Descripcion\", \"FechaEntrega\", \"ValorSubTotal\", \"ValorImpuestos\", \"ValorRetencion\", \"ValorTotal\", \"ValorInicial\", \"ValorLetras\", \"CodigoMoneda\", \"TasaCambio\", \"TipoFactura\", \"NumeroFactura\", \"TipoSoporte\", \"NumeroSoporte\", \"TipoRespaldo\", \"NumeroRespaldo\", \"Usuario\", \"Estado\", \"ValorDescuento\", \"FechaVencimiento\") Values (@CodigoEmpresa, @Sucursal, @CodigoResolucion, @Tipo, @Numero, @CUFE, @Representacion, @Clase, @FechaFactura, @CodigoTercero, @CodigoDireccionTercero, @DireccionEntrega, @CodigoFormaPago, @CodigoVendedor, @NumeroCuota, @Descripcion, @FechaEntrega, @ValorSubTotal, @ValorImpuestos, @ValorRetencion, @ValorTotal, @ValorInicial, @ValorLetras, @CodigoMoneda, @TasaCambio, @TipoFactura, @NumeroFactura, @TipoSoporte, @NumeroSoporte, @TipoRespaldo, @NumeroRespaldo, @Usuario, @Estado, @ValorDescuento, @FechaVencimiento) ";
+			string comandoSQL = "Insert Into \"Factura\"(\"Id_Factura\", \"CodigoEmpresa\", \"Sucursal\", \"CodigoResolucion\", \"Tipo\", \"Numero\", \"CUFE\", \"Representacion\", \"Clase\", \"FechaFactura\", \"CodigoTercero\", \"CodigoDireccionTercero\", \"DireccionEntrega\", \"CodigoFormaPago\", \"CodigoVendedor\", \"NumeroCuota\", \"Descripcion\", \"FechaEntrega\", \"ValorSubTotal\", \"ValorImpuestos\", \"ValorRetencion\", \"ValorTotal\", \"ValorInicial\", \"ValorLetras\", \"CodigoMoneda\", \"TasaCambio\", \"TipoFactura\", \"NumeroFactura\", \"TipoSoporte\", \"NumeroSoporte\", \"TipoRespaldo\", \"NumeroRespaldo\", \"Usuario\", \"Estado\", \"ValorDescuento\", \"FechaVencimiento\") Values (@Id_Factura, @CodigoEmpresa, @Sucursal, @CodigoResolucion, @Tipo, @Numero, @CUFE, @Representacion, @Clase, @FechaFactura, @CodigoTercero, @CodigoDireccionTercero, @DireccionEntrega, @CodigoFormaPago, @CodigoVendedor, @NumeroCuota, @Descripcion, @FechaEntrega, @ValorSubTotal, @ValorImpuestos, @ValorRetencion, @ValorTotal, @ValorInicial, @ValorLetras, @CodigoMoneda, @TasaCambio, @TipoFactura, @NumeroFactura, @TipoSoporte, @NumeroSoporte, @TipoRespaldo, @NumeroRespaldo, @Usuario, @Estado, @ValorDescuento, @FechaVencimiento) ";
+			AddInsertParameter(parametros, "Id_Factura", objeto.Id_Factura );
 			AddInsertParameter(parametros, "CodigoEmpresa", objeto.CodigoEmpresa );
 			AddInsertParameter(parametros, "Sucursal", objeto.Sucursal );
 			AddInsertParameter(parametros, "CodigoResolucion", objeto.CodigoResolucion );
@@ -465,11 +467,11 @@ namespace WebFront
          try
          {
 				if(objeto.Id_Factura.HasValue)
-            	return ExecuteNonQueryIdentity(comandoSQL, parametros, conexion, out error);
+            	return ExecuteNonQuery(comandoSQL, parametros, conexion, out error);
 				else
             {
-					comandoSQL = comandoSQL.Replace( "\"Id_Factura\",", "" ).Replace( "@Id_Factura,", "" );
-               return ExecuteNonQuery( comandoSQL, parametros, conexion, out error);
+					comandoSQL = comandoSQL.Replace( "\"Id_Factura\",", "" ).Replace( "@Id_Factura,", "" ) + "Returning \"Id_Factura\"";
+               return ExecuteNonQueryIdentity( comandoSQL, parametros, conexion, out error);
 				}
          }
          catch (Exception ex)
@@ -489,7 +491,8 @@ namespace WebFront
 
          Hashtable parametros = new Hashtable();
 
-			string comandoSQL = "Insert Into \"Factura\"(\"CodigoEmpresa\", \"Sucursal\", \"CodigoResolucion\", \"Tipo\", \"Numero\", \"CUFE\", \"Representacion\", \"Clase\", \"FechaFactura\", \"CodigoTercero\", \"CodigoDireccionTercero\", \"DireccionEntrega\", \"CodigoFormaPago\", \"CodigoVendedor\", \"NumeroCuota\", \"Descripcion\", \"FechaEntrega\", \"ValorSubTotal\", \"ValorImpuestos\", \"ValorRetencion\", \"ValorTotal\", \"ValorInicial\", \"ValorLetras\", \"CodigoMoneda\", \"TasaCambio\", \"TipoFactura\", \"NumeroFactura\", \"TipoSoporte\", \"NumeroSoporte\", \"TipoRespaldo\", \"NumeroRespaldo\", \"Usuario\", \"Estado\", \"ValorDescuento\", \"FechaVencimiento\") Values (@CodigoEmpresa, @Sucursal, @CodigoResolucion, @Tipo, @Numero, @CUFE, @Representacion, @Clase, @FechaFactura, @CodigoTercero, @CodigoDireccionTercero, @DireccionEntrega, @CodigoFormaPago, @CodigoVendedor, @NumeroCuota, @Descripcion, @FechaEntrega, @ValorSubTotal, @ValorImpuestos, @ValorRetencion, @ValorTotal, @ValorInicial, @ValorLetras, @CodigoMoneda, @TasaCambio, @TipoFactura, @NumeroFactura, @TipoSoporte, @NumeroSoporte, @TipoRespaldo, @NumeroRespaldo, @Usuario, @Estado, @ValorDescuento, @FechaVencimiento) ";
+			string comandoSQL = "Insert Into \"Factura\"(\"Id_Factura\", \"CodigoEmpresa\", \"Sucursal\", \"CodigoResolucion\", \"Tipo\", \"Numero\", \"CUFE\", \"Representacion\", \"Clase\", \"FechaFactura\", \"CodigoTercero\", \"CodigoDireccionTercero\", \"DireccionEntrega\", \"CodigoFormaPago\", \"CodigoVendedor\", \"NumeroCuota\", \"Descripcion\", \"FechaEntrega\", \"ValorSubTotal\", \"ValorImpuestos\", \"ValorRetencion\", \"ValorTotal\", \"ValorInicial\", \"ValorLetras\", \"CodigoMoneda\", \"TasaCambio\", \"TipoFactura\", \"NumeroFactura\", \"TipoSoporte\", \"NumeroSoporte\", \"TipoRespaldo\", \"NumeroRespaldo\", \"Usuario\", \"Estado\", \"ValorDescuento\", \"FechaVencimiento\") Values (@Id_Factura, @CodigoEmpresa, @Sucursal, @CodigoResolucion, @Tipo, @Numero, @CUFE, @Representacion, @Clase, @FechaFactura, @CodigoTercero, @CodigoDireccionTercero, @DireccionEntrega, @CodigoFormaPago, @CodigoVendedor, @NumeroCuota, @Descripcion, @FechaEntrega, @ValorSubTotal, @ValorImpuestos, @ValorRetencion, @ValorTotal, @ValorInicial, @ValorLetras, @CodigoMoneda, @TasaCambio, @TipoFactura, @NumeroFactura, @TipoSoporte, @NumeroSoporte, @TipoRespaldo, @NumeroRespaldo, @Usuario, @Estado, @ValorDescuento, @FechaVencimiento) ";
+			AddInsertParameter(parametros, "Id_Factura", objeto.Id_Factura );
 			AddInsertParameter(parametros, "CodigoEmpresa", objeto.CodigoEmpresa );
 			AddInsertParameter(parametros, "Sucursal", objeto.Sucursal );
 			AddInsertParameter(parametros, "CodigoResolucion", objeto.CodigoResolucion );
@@ -529,11 +532,11 @@ namespace WebFront
          try
          {
 				if(objeto.Id_Factura.HasValue)
-            	return ExecuteNonQueryIdentity(comandoSQL, parametros, conexion, transaccion, out error);
+            	return ExecuteNonQuery(comandoSQL, parametros, conexion, transaccion, out error);
 				else
             {
-					comandoSQL = comandoSQL.Replace( "\"Id_Factura\",", "" ).Replace( "@Id_Factura,", "" );
-               return ExecuteNonQuery( comandoSQL, parametros, conexion, transaccion, out error);
+					comandoSQL = comandoSQL.Replace( "\"Id_Factura\",", "" ).Replace( "@Id_Factura,", "" ) + "Returning \"Id_Factura\"";
+               return ExecuteNonQueryIdentity( comandoSQL, parametros, conexion, transaccion, out error);
 				}
          }
          catch (Exception ex)

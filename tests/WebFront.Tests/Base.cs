@@ -2,7 +2,7 @@ using System;
 using Npgsql;
 using Xunit;
 
-// Every DALC call with a null conexion shares one static connection, so the tests run one at a time.
+// BaseDALC.CadenaConexion is one static setting that a test changes, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace WebFront.Tests

@@ -14,9 +14,9 @@ namespace WebFront.Tests
 
     /// <summary>
     /// One table's jobs through its DALC, as a caller runs them: create, getList and getListDS with
-    /// a filter, getElement by id, update by id and delete by id, once without a transaction and
-    /// once inside one. Every column is written and read back, so a column that the insert, the
-    /// select or the update maps to another one fails.
+    /// a filter, getElement by id, update by id and delete by id and by a filter, once without a
+    /// transaction and once inside one. Every column is written and read back, so a column that the
+    /// insert, the select or the update maps to another one fails.
     /// </summary>
     public abstract class Ciclo<T> : Base where T : IEntity, new()
     {
@@ -84,12 +84,21 @@ namespace WebFront.Tests
             return (long)typeof(T).GetProperty("Id_" + typeof(T).Name).GetValue(objeto);
         }
 
+        /// <summary>A filter of the criterios given and a criterioAvanzado on the Usuario column.</summary>
+        private static Filtro ConAvanzado(string usuarios, params Criterio[] criterios)
+        {
+            Filtro filtro = Filtro(criterios);
+            filtro.criterioAvanzado = "\"Usuario\" in (" + usuarios + ")";
+            return filtro;
+        }
+
         [Fact]
         public void SinTransaccion()
         {
-            string error, usuario = Unico();
+            string error, usuario = Unico(), otro = Unico();
             T nuevo = Nuevo(usuario, 1);
-            Assert.Equal(1, dalc.create(nuevo, null, out error));
+            long otroId = dalc.create(Nuevo(otro, 1), null, out error);
+            long id = dalc.create(nuevo, null, out error);
             SinError(error);
             Filtro filtro = Filtro(PorUsuario(usuario));
 
@@ -97,7 +106,7 @@ namespace WebFront.Tests
             SinError(error);
             T creado = (T)Assert.Single(lista);
             Igual(nuevo, creado);
-            long id = Id(creado);
+            Assert.Equal(id, Id(creado));
             DataTable tabla = listaDS(filtro, 0, 0, Conexion(), null, out error);
             SinError(error);
             Assert.Equal(1, tabla.Rows.Count);
@@ -109,7 +118,11 @@ namespace WebFront.Tests
             T leido = (T)dalc.getElement(id, Conexion(), out error);
             SinError(error);
             Igual(esperado, leido);
+            Assert.Equal(-1, dalc.update(new T(), id, Conexion(), out error));
+            Assert.False(string.IsNullOrEmpty(error));
 
+            Assert.Equal(1, dalc.delete(ConAvanzado("'" + usuario + "', '" + otro + "'", PorUsuario(otro)), Conexion(), out error));
+            Assert.Null(dalc.getElement(otroId, Conexion(), out error));
             Assert.Equal(1, dalc.delete(id, Conexion(), out error));
             SinError(error);
             Assert.Null(dalc.getElement(id, Conexion(), out error));
@@ -127,23 +140,41 @@ namespace WebFront.Tests
             {
                 conexion.Open();
                 NpgsqlTransaction transaccion = conexion.BeginTransaction();
-                Assert.Equal(1L, (long)conTransaccion.create(nuevo, conexion, transaccion, out error));
+                long id = (long)conTransaccion.create(nuevo, conexion, transaccion, out error);
                 SinError(error);
                 T creado = Assert.Single(listaS(filtro, 0, 0, conexion, transaccion, out error));
                 Igual(nuevo, creado);
-                long id = Id(creado);
+                Assert.Equal(id, Id(creado));
                 Assert.Equal(1, listaDS(filtro, 0, 0, conexion, transaccion, out error).Rows.Count);
 
                 T esperado;
                 Assert.Equal(1, (int)conTransaccion.update(Cambio(usuario, out esperado), id, conexion, transaccion, out error));
                 SinError(error);
                 Igual(esperado, elementoS(filtro, conexion, transaccion, out error));
+                Assert.Equal(-1, (int)conTransaccion.update(new T(), id, conexion, transaccion, out error));
+                Assert.False(string.IsNullOrEmpty(error));
 
+                // A set Id is inserted as given; the delete keeps the row that its criterio leaves out.
+                T conId = Nuevo(usuario, 4);
+                typeof(T).GetProperty("Id_" + typeof(T).Name).SetValue(conId, -id);
+                Assert.Equal(1L, (long)conTransaccion.create(conId, conexion, transaccion, out error));
+                SinError(error);
+                Criterio porId = new Criterio("\"Id_" + typeof(T).Name + "\"", Criterio.EOperadorBinario.Igual, -id);
+                Assert.Equal(1, (int)conTransaccion.delete(ConAvanzado("'" + usuario + "'", porId), conexion, transaccion, out error));
                 Assert.Equal(1, (int)conTransaccion.delete(id, conexion, transaccion, out error));
                 SinError(error);
                 Assert.Empty(listaS(filtro, 0, 0, conexion, transaccion, out error));
                 transaccion.Commit();
             }
+        }
+
+        [Fact]
+        public void ListaSinBaseDevuelveElErrorDeLaBase()
+        {
+            string error;
+            NpgsqlConnection conexion = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Cadena) { Database = "no_existe" }.ConnectionString);
+            Assert.Null(listaS(null, 0, 0, conexion, null, out error));
+            Assert.Contains("\"no_existe\"", error);
         }
     }
 }

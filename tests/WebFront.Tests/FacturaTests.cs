@@ -72,7 +72,7 @@ namespace WebFront.Tests
         private static long NuevaFactura(string usuario, string tipo, long numero)
         {
             string error;
-            Assert.Equal(1, FacturaDALC.createS(new Factura { Usuario = usuario, Tipo = tipo, Numero = numero, CUFE = "cufe" + numero, Representacion = "r" }, null, out error));
+            Assert.True(FacturaDALC.createS(new Factura { Usuario = usuario, Tipo = tipo, Numero = numero, CUFE = "cufe" + numero, Representacion = "r" }, null, out error) > 0);
             SinError(error);
             Filtro filtro = Filtro(Factura.nuevoCriterio(Factura.Elemento.Usuario, Criterio.EOperadorBinario.Igual, usuario),
                 Factura.nuevoCriterio(Factura.Elemento.Numero, Criterio.EOperadorBinario.Igual, numero));
@@ -88,11 +88,11 @@ namespace WebFront.Tests
         public void DetalleTraeLasFacturasConLineasYTipoDeDocumento()
         {
             string error, usuario = Unico(), tipo = Unico();
-            Assert.Equal(1, TipoDocumentoDALC.createS(new TipoDocumento { CodigoTipoDocumento = tipo, Usuario = usuario }, null, out error));
+            Assert.True(TipoDocumentoDALC.createS(new TipoDocumento { CodigoTipoDocumento = tipo, Usuario = usuario }, null, out error) > 0);
             long id = NuevaFactura(usuario, tipo, 1);
             long sinTipo = NuevaFactura(usuario, Unico(), 2);
             foreach (long factura in new[] { id, id, sinTipo })
-                Assert.Equal(1, DetalleFacturaDALC.createS(new DetalleFactura { CodigoFactura = factura, CodigoProducto = Unico(), Usuario = usuario }, null, out error));
+                Assert.True(DetalleFacturaDALC.createS(new DetalleFactura { CodigoFactura = factura, CodigoProducto = Unico(), Usuario = usuario }, null, out error) > 0);
 
             List<Factura> facturas = FacturaCustomDALC.getListDetalle(DelUsuario(usuario), 0, 0, null, out error);
             SinError(error);
@@ -105,6 +105,9 @@ namespace WebFront.Tests
             Assert.Equal(2, lineas.Rows.Count);
             Assert.All(lineas.Rows.Cast<DataRow>(), fila => Assert.Equal(id, fila["Id_Factura"]));
             Assert.NotEqual(lineas.Rows[0]["CodigoProducto"], lineas.Rows[1]["CodigoProducto"]);
+
+            Assert.Null(FacturaCustomDALC.getListDetalle(null, 0, 0, new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Cadena) { Database = "no_existe" }.ConnectionString), out error));
+            Assert.Contains("\"no_existe\"", error);
         }
 
         [Fact]
@@ -144,6 +147,8 @@ namespace WebFront.Tests
             Assert.Equal("cufe2", FacturaDALC.getElementS(Filtro(Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.Igual, otra)), null, null, out error).CUFE);
 
             Assert.Equal(-1, FacturaCustomDALC.updateCUFES(cambio, new Filtro(), null, out error));
+            Assert.False(string.IsNullOrEmpty(error));
+            Assert.Equal(-1, FacturaCustomDALC.updateCUFES(new Factura(), Filtro(Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.Igual, id)), null, out error));
             Assert.False(string.IsNullOrEmpty(error));
         }
     }

@@ -19,11 +19,12 @@ namespace WebFront.Tests
         {
             string error;
             Lista nueva = new Lista { TipoNumero = n, CodigoLista = "C" + n, NombreLista = "N" + n, Descripcion = "D" + n, Usuario = usuario, Estado = 10 + n };
-            Assert.Equal(1, new ListaDALC().create(nueva, null, out error));
+            long id = new ListaDALC().create(nueva, null, out error);
             SinError(error);
             List<Lista> leidas = ListaDALC.getListS(Filtro(Por(Lista.Elemento.Usuario, usuario), Por(Lista.Elemento.TipoNumero, n)), 0, 0, null, out error);
             SinError(error);
-            return Assert.Single(leidas);
+            Assert.Equal(id, Assert.Single(leidas).Id_Lista);
+            return leidas[0];
         }
 
         [Fact]
@@ -36,6 +37,14 @@ namespace WebFront.Tests
             SinError(error);
             Assert.Equal(new object[] { 2, "C2", "N2", "D2", usuario, 12 }, new object[] { leida.TipoNumero, leida.CodigoLista, leida.NombreLista, leida.Descripcion, leida.Usuario, leida.Estado });
             Assert.NotNull(leida.Id_Lista);
+
+            // A set Id is inserted as given.
+            Assert.Equal(1, new ListaDALC().create(new Lista { Id_Lista = -leida.Id_Lista, Usuario = usuario }, null, out error));
+            SinError(error);
+            Assert.Equal(usuario, ((Lista)new ListaDALC().getElement(-leida.Id_Lista.Value, null, out error)).Usuario);
+            // A query that fails keeps the database's error.
+            Assert.Null(ListaDALC.getListS(null, 0, 0, new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Cadena) { Database = "no_existe" }.ConnectionString), out error));
+            Assert.Contains("\"no_existe\"", error);
         }
 
         [Fact]
@@ -60,6 +69,8 @@ namespace WebFront.Tests
             Assert.Equal("Otro", leida.NombreLista);
             Assert.Null(leida.Descripcion);
             Assert.Equal(new object[] { creada.TipoNumero, creada.CodigoLista, creada.Usuario, creada.Estado }, new object[] { leida.TipoNumero, leida.CodigoLista, leida.Usuario, leida.Estado });
+            Assert.Equal(-1, new ListaDALC().update(new Lista(), creada.Id_Lista.Value, null, out error));
+            Assert.False(string.IsNullOrEmpty(error));
         }
 
         [Fact]
@@ -100,7 +111,7 @@ namespace WebFront.Tests
         {
             string error;
             Pais pais = new Pais { CodigoPais = "P" + usuario, NombrePais = "Nombre" + usuario, Usuario = usuario, Estado = 1 };
-            Assert.Equal(1, new PaisDALC().create(pais, null, out error));
+            Assert.True(new PaisDALC().create(pais, null, out error) > 0);
             SinError(error);
             return pais;
         }
@@ -176,7 +187,7 @@ namespace WebFront.Tests
         {
             string error;
             foreach (string n in new[] { "A", "B" })
-                Assert.Equal(1, new EventoRadianDALC().create(new EventoRadian { CodigoEmpresa = n + usuario, CodigoEventoRadian = "E" + n, NombreEventoRadian = "Evento" + n, Usuario = usuario, Estado = 1 }, null, out error));
+                Assert.True(new EventoRadianDALC().create(new EventoRadian { CodigoEmpresa = n + usuario, CodigoEventoRadian = "E" + n, NombreEventoRadian = "Evento" + n, Usuario = usuario, Estado = 1 }, null, out error) > 0);
             return "A" + usuario;
         }
 
@@ -214,6 +225,20 @@ namespace WebFront.Tests
             Assert.Equal(new[] { "Id_Tabla", "Codigo", "Nombre", "Estado" }, Columnas(tabla));
             NuevoPais(usuario);
             Assert.Equal("P" + usuario, Fila(ListaDALC.getListCDSEmpresa("Pais", empresa, PaisDe(usuario), 0, 0, null, out error), error)["Codigo"]);
+        }
+
+        /// <summary>A query that fails returns null with the database's error.</summary>
+        [Fact]
+        public void ConsultaFallidaGuardaElErrorDeLaBase()
+        {
+            string error;
+            NpgsqlConnection conexion = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Cadena) { Database = "no_existe" }.ConnectionString);
+            Assert.Null(ListaDALC.getListEmpresaDS("EventoRadian", "A", null, 0, 0, conexion, out error));
+            Assert.Contains("\"no_existe\"", error);
+            Assert.Null(ListaDALC.getListCDSEmpresa("EventoRadian", "A", null, 0, 0, conexion, out error));
+            Assert.Contains("\"no_existe\"", error);
+            Assert.Null(ListaDALC.getListEmpresaDS("EventoRadian", "A", "\"NombreEventoRadian\"", null, 0, 0, conexion, out error));
+            Assert.Contains("\"no_existe\"", error);
         }
 
         [Fact]

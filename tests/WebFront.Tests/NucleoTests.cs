@@ -21,7 +21,7 @@ namespace WebFront.Tests
         {
             string error;
             foreach (int estado in new[] { 1, 2, 3 })
-                Assert.Equal(1, dalc.create(new Pais { CodigoPais = "P" + estado, NombrePais = estado == 3 ? null : "Nombre" + estado, Usuario = usuario, Estado = estado }, null, out error));
+                Assert.True(dalc.create(new Pais { CodigoPais = "P" + estado, NombrePais = estado == 3 ? null : "Nombre" + estado, Usuario = usuario, Estado = estado }, null, out error) > 0);
         }
 
         private Criterio DelUsuario()
@@ -49,6 +49,8 @@ namespace WebFront.Tests
             Assert.Equal(new int?[] { 2 }, Estados(Pais.nuevoCriterio(Pais.Elemento.NombrePais, Criterio.EOperadorBinario.Like, "%e2")));
             Assert.Equal(new int?[] { 3 }, Estados(new Criterio("\"Pais\".\"NombrePais\"", Criterio.EOperadorUnario.IsNull)));
             Assert.Equal(new int?[] { 1, 2 }, Estados(new Criterio("\"Pais\".\"NombrePais\"", Criterio.EOperadorUnario.IsNotNull)));
+            // Two criterios on one column, a range.
+            Assert.Equal(new int?[] { 2 }, Estados(Pais.nuevoCriterio(Pais.Elemento.Estado, Criterio.EOperadorBinario.Mayor, 1), Pais.nuevoCriterio(Pais.Elemento.Estado, Criterio.EOperadorBinario.Menor, 3)));
         }
 
         [Fact]
@@ -108,11 +110,13 @@ namespace WebFront.Tests
             {
                 conexion.Open();
                 NpgsqlTransaction transaccion = conexion.BeginTransaction();
-                Assert.Equal(1L, dalc.create(new Pais { CodigoPais = "A", Usuario = usuario, Estado = 1 }, conexion, transaccion, out error));
+                Assert.True(dalc.create(new Pais { CodigoPais = "A", Usuario = usuario, Estado = 1 }, conexion, transaccion, out error) > 0);
                 Assert.True(dalc.DeshacerTransaccion(transaccion));
 
                 transaccion = conexion.BeginTransaction();
-                Assert.Equal(1L, dalc.create(new Pais { CodigoPais = "B", Usuario = usuario, Estado = 2 }, conexion, transaccion, out error));
+                Assert.True(dalc.create(new Pais { CodigoPais = "B", Usuario = usuario, Estado = 2 }, conexion, transaccion, out error) > 0);
+                // IniciarTransaccion leaves a started transaction as it is.
+                Assert.True(dalc.IniciarTransaccion(transaccion));
                 Assert.True(dalc.FinalizarTransaccion(transaccion));
             }
             Assert.False(dalc.FinalizarTransaccion(null));
@@ -124,7 +128,7 @@ namespace WebFront.Tests
         {
             string error;
             Assert.Equal(Cadena, dalc.CreaConexion().ConnectionString);
-            // A call without a transaction closes the shared connection, which lets it change.
+            // Each call without a conexion opens its own on the CadenaConexion of the moment.
             dalc.getList(null, 0, 0, null, out error);
             BaseDALC.CadenaConexion = new NpgsqlConnectionStringBuilder(Cadena) { Database = "no_existe_" + usuario }.ConnectionString;
             try
@@ -137,6 +141,28 @@ namespace WebFront.Tests
                 BaseDALC.CadenaConexion = Cadena;
             }
             Assert.NotNull(dalc.getList(null, 0, 0, null, out error));
+        }
+
+        /// <summary>Calls that pass no conexion, and the connections of CreaConexion, don't share one connection.</summary>
+        [Fact]
+        public void LlamadasALaVezNoCompartenConexion()
+        {
+            string error;
+            TresPaises();
+            string[] errores = new string[40];
+            System.Threading.Tasks.Parallel.For(0, errores.Length, i => PaisDALC.getListS(Filtro(DelUsuario()), 0, 0, null, null, out errores[i]));
+            Assert.All(errores, e => Assert.Equal(string.Empty, e));
+            using (NpgsqlConnection una = dalc.CreaConexion())
+            using (NpgsqlConnection otra = dalc.CreaConexion())
+            {
+                una.Open();
+                otra.Open();
+                NpgsqlTransaction transaccion = otra.BeginTransaction();
+                Assert.True(dalc.create(new Pais { Usuario = usuario, Estado = 4 }, otra, transaccion, out error) > 0);
+                // A transactional call given no conexion runs on the transaction's own.
+                Assert.Equal(4, PaisDALC.getListS(Filtro(DelUsuario()), 0, 0, null, transaccion, out error).Count);
+                transaccion.Rollback();
+            }
         }
 
         [Fact]
@@ -174,6 +200,7 @@ namespace WebFront.Tests
             Assert.Equal(new[] { "CodigoPais", "Estado" }, copia.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal(new[] { "P2", "P3" }, copia.Rows.Cast<DataRow>().Select(f => (string)f["CodigoPais"]).OrderBy(c => c));
             Assert.Equal(3, datos.Rows.Count);
+            Assert.ThrowsAny<Exception>(() => BaseDALC.CopiaTabla(datos, "CodigoPais", "NoExiste = 1"));
         }
     }
 }
