@@ -26,6 +26,12 @@ namespace WebFront.Tests
             return new NpgsqlConnection(Cadena);
         }
 
+        /// <summary>A connection to a database that doesn't exist, named "no_existe".</summary>
+        protected static NpgsqlConnection ConexionSinBase()
+        {
+            return new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Cadena) { Database = "no_existe" }.ConnectionString);
+        }
+
         protected static string Unico()
         {
             return Guid.NewGuid().ToString("N");

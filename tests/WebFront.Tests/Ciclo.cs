@@ -172,7 +172,7 @@ namespace WebFront.Tests
         public void ListaSinBaseDevuelveElErrorDeLaBase()
         {
             string error;
-            NpgsqlConnection conexion = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Cadena) { Database = "no_existe" }.ConnectionString);
+            NpgsqlConnection conexion = ConexionSinBase();
             Assert.Null(listaS(null, 0, 0, conexion, null, out error));
             Assert.Contains("\"no_existe\"", error);
         }

@@ -106,7 +106,7 @@ namespace WebFront.Tests
             Assert.All(lineas.Rows.Cast<DataRow>(), fila => Assert.Equal(id, fila["Id_Factura"]));
             Assert.NotEqual(lineas.Rows[0]["CodigoProducto"], lineas.Rows[1]["CodigoProducto"]);
 
-            Assert.Null(FacturaCustomDALC.getListDetalle(null, 0, 0, new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Cadena) { Database = "no_existe" }.ConnectionString), out error));
+            Assert.Null(FacturaCustomDALC.getListDetalle(null, 0, 0, ConexionSinBase(), out error));
             Assert.Contains("\"no_existe\"", error);
         }
 

@@ -43,7 +43,7 @@ namespace WebFront.Tests
             SinError(error);
             Assert.Equal(usuario, ((Lista)new ListaDALC().getElement(-leida.Id_Lista.Value, null, out error)).Usuario);
             // A query that fails keeps the database's error.
-            Assert.Null(ListaDALC.getListS(null, 0, 0, new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Cadena) { Database = "no_existe" }.ConnectionString), out error));
+            Assert.Null(ListaDALC.getListS(null, 0, 0, ConexionSinBase(), out error));
             Assert.Contains("\"no_existe\"", error);
         }
 
@@ -232,7 +232,7 @@ namespace WebFront.Tests
         public void ConsultaFallidaGuardaElErrorDeLaBase()
         {
             string error;
-            NpgsqlConnection conexion = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(Cadena) { Database = "no_existe" }.ConnectionString);
+            NpgsqlConnection conexion = ConexionSinBase();
             Assert.Null(ListaDALC.getListEmpresaDS("EventoRadian", "A", null, 0, 0, conexion, out error));
             Assert.Contains("\"no_existe\"", error);
             Assert.Null(ListaDALC.getListCDSEmpresa("EventoRadian", "A", null, 0, 0, conexion, out error));
