@@ -185,8 +185,7 @@ namespace WebFront
         /// </summary>
         public NpgsqlConnection CreaConexion()
         {
-            NpgsqlConnection conexion = new NpgsqlConnection(CadenaConexion);
-            return conexion;
+            return new NpgsqlConnection(CadenaConexion);
 
         }
         /// <summary>
@@ -350,8 +349,7 @@ namespace WebFront
                     foreach (String key in parameters.Keys)
                         comando.Parameters.Add(GetParameter(conexion, key, parameters[key]));
                 }
-                int a = comando.ExecuteNonQuery();
-                return a;
+                return comando.ExecuteNonQuery();
             }
             catch (NpgsqlException e)
             {
@@ -397,8 +395,7 @@ namespace WebFront
                     foreach (String key in parameters.Keys)
                         comando.Parameters.Add(GetParameter(conexion, key, parameters[key]));
                 }
-                int a = comando.ExecuteNonQuery();
-                return a;
+                return comando.ExecuteNonQuery();
             }
             catch (NpgsqlException e)
             {
@@ -443,8 +440,7 @@ namespace WebFront
                     foreach (String key in parameters.Keys)
                         comando.Parameters.Add(GetParameter(conexion, key, parameters[key]));
                 }
-                long resultado = Convert.ToInt64(comando.ExecuteScalar());
-                return resultado;
+                return Convert.ToInt64(comando.ExecuteScalar());
             }
             catch (Exception e)
             {
@@ -481,8 +477,7 @@ namespace WebFront
                     foreach (String key in parameters.Keys)
                         comando.Parameters.Add(GetParameter(conexion, key, parameters[key]));
                 }
-                long resultado = Convert.ToInt64(comando.ExecuteScalar());
-                return resultado;
+                return Convert.ToInt64(comando.ExecuteScalar());
             }
             catch (Exception e)
             {
@@ -519,8 +514,7 @@ namespace WebFront
                     foreach (String key in parameters.Keys)
                         comando.Parameters.Add(GetParameter(conexion, key, parameters[key]));
                 }
-                Object resultado = comando.ExecuteScalar();
-                return resultado;
+                return comando.ExecuteScalar();
             }
             catch (Exception e)
             {
@@ -553,8 +547,7 @@ namespace WebFront
                     foreach (String key in parameters.Keys)
                         comando.Parameters.Add(GetParameter(conexion, key, parameters[key]));
                 }
-                Object resultado = comando.ExecuteScalar();
-                return resultado;
+                return comando.ExecuteScalar();
             }
             catch (Exception e)
             {
@@ -643,8 +636,7 @@ namespace WebFront
                     foreach (String key in parameters.Keys)
                         comando.Parameters.Add(GetParameter(conexion, key, parameters[key]));
                 }
-                int a = comando.ExecuteNonQuery();
-                return a;
+                return comando.ExecuteNonQuery();
             }
             catch (NpgsqlException e)
             {
