@@ -95,9 +95,7 @@ public class FacturaCustomDALC : BaseDALC
         try
         {
             error = string.Empty;
-            DataTable dt = BaseDALC.GetDataTable(sql, parametros, paginaInicial, registrosPagina, conexion, out error);
-
-            return dt;
+            return BaseDALC.GetDataTable(sql, parametros, paginaInicial, registrosPagina, conexion, out error);
         }
         catch (Exception ex)
         {

@@ -68,9 +68,7 @@ namespace WebFront
         try
         {
 
-            DataTable dt = GetDataTable(_sql, ht, 0, 0, conexion, out error);           
-
-            return dt;
+            return GetDataTable(_sql, ht, 0, 0, conexion, out error);
 
         }
         catch (Exception ex)
@@ -108,8 +106,7 @@ namespace WebFront
         try{
 
 
-            DataTable dt = GetDataTable(_sql, ht, paginaInicial,registrosPagina, conexion, out error);
-            return dt;
+            return GetDataTable(_sql, ht, paginaInicial,registrosPagina, conexion, out error);
 
         }catch(Exception ex){
             error =ex.Message;
@@ -147,8 +144,7 @@ namespace WebFront
         {
 
 
-            DataTable dt = GetDataTable(_sql, ht, paginaInicial, registrosPagina, conexion, out error);
-            return dt;
+            return GetDataTable(_sql, ht, paginaInicial, registrosPagina, conexion, out error);
 
         }
         catch (Exception ex)
@@ -189,8 +185,7 @@ namespace WebFront
         {
 
 
-            DataTable dt = GetDataTable(_sql, ht, paginaInicial, registrosPagina, conexion, out error);
-            return dt;
+            return GetDataTable(_sql, ht, paginaInicial, registrosPagina, conexion, out error);
 
         }
         catch (Exception ex)
@@ -306,8 +301,7 @@ namespace WebFront
 
         _sql = string.Format("SELECT {1} FROM \"{0}\" {2} ",Tabla,campos, _sql);
         try{
-            DataTable dt = GetDataTable(_sql, ht, paginaInicial,registrosPagina, conexion, out error);
-            return dt;
+            return GetDataTable(_sql, ht, paginaInicial,registrosPagina, conexion, out error);
 
         }catch(Exception ex){
             error =ex.Message;
