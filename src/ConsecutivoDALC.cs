@@ -19,7 +19,7 @@ namespace WebFront
 			Hashtable htFieldsValues = new Hashtable();
 			try
 			{
-				return (CadenaConexion == "") ? Convert.ToInt64(ExecuteScalar(strSQL, htFieldsValues, conexion, out error)) : Convert.ToInt64(ExecuteScalar(strSQL, htFieldsValues, conexion, out error));
+				return Convert.ToInt64(ExecuteScalar(strSQL, htFieldsValues, conexion, out error));
 			}
 			catch (Exception e)
 			{
@@ -33,7 +33,7 @@ namespace WebFront
 			Hashtable htFieldsValues = new Hashtable();
 			try
 			{
-				return (CadenaConexion == "") ? Convert.ToInt64(ExecuteScalar(strSQL, htFieldsValues, conexion, transaction, out error)) : Convert.ToInt64(ExecuteScalar(strSQL, htFieldsValues, conexion, transaction, out error));
+				return Convert.ToInt64(ExecuteScalar(strSQL, htFieldsValues, conexion, transaction, out error));
 			}
 			catch (Exception e)
 			{
@@ -47,7 +47,7 @@ namespace WebFront
 			Hashtable htFieldsValues = new Hashtable();
 			try
 			{
-				return (CadenaConexion == "") ? Convert.ToInt64(ExecuteScalar(strSQL, htFieldsValues, conexion, out error)) : Convert.ToInt64(ExecuteScalar(strSQL, htFieldsValues, conexion, out error));
+				return Convert.ToInt64(ExecuteScalar(strSQL, htFieldsValues, conexion, out error));
 			}
 			catch (Exception e)
 			{
@@ -61,7 +61,7 @@ namespace WebFront
 			Hashtable htFieldsValues = new Hashtable();
 			try
 			{
-				return (CadenaConexion == "") ? Convert.ToInt64(ExecuteScalar(strSQL, htFieldsValues, conexion, transaction, out error)) : Convert.ToInt64(ExecuteScalar(strSQL, htFieldsValues, conexion, transaction, out error));
+				return Convert.ToInt64(ExecuteScalar(strSQL, htFieldsValues, conexion, transaction, out error));
 			}
 			catch (Exception e)
 			{
@@ -76,7 +76,7 @@ namespace WebFront
 			Hashtable htFieldsValues = new Hashtable();
 			try
 			{
-				return (CadenaConexion == "") ? Convert.ToInt64(ExecuteScalar(strSQL, htFieldsValues, conexion, out error)) : Convert.ToInt64(ExecuteScalar(strSQL, htFieldsValues, conexion, out error));
+				return Convert.ToInt64(ExecuteScalar(strSQL, htFieldsValues, conexion, out error));
 			}
 			catch (Exception e)
 			{
