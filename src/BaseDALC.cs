@@ -576,7 +576,7 @@ namespace WebFront
         {
 
             string[] CampoArreglo = Campos.Split(',');
-            string s = "";
+            string descartadas = "";
             DataTable Nueva = new DataTable();
             try
             {
@@ -587,18 +587,18 @@ namespace WebFront
                 {
                     foreach (DataColumn dc in Copia.Columns)
                     {
-                        int a = 0;
+                        int pedida = 0;
                         foreach (string Col in CampoArreglo)
                         {
                             if (dc.ColumnName == Col)
-                                a = 1;
+                                pedida = 1;
                         }
-                        if (a == 0)
-                            s = s + dc.ColumnName + ",";
+                        if (pedida == 0)
+                            descartadas = descartadas + dc.ColumnName + ",";
                     }
                     // The list of columns to drop ends with a comma, so the last element is an
                     // empty string. Contains skips it.
-                    CampoArreglo = s.Split(',');
+                    CampoArreglo = descartadas.Split(',');
                     foreach (string col in CampoArreglo)
                     {
                         if (Copia.Columns.Contains(col)) Copia.Columns.Remove(col);
